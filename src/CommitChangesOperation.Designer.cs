@@ -1,0 +1,2 @@
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
+public delegate void CommitChangesCompletedEventHandler(object sender, CommitChangesCompletedEventArgs e);

@@ -1,0 +1,4 @@
+using System.Web.Services;
+
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
+public delegate void EdgewareSetAutoStartCompletedEventHandler(object sender, EdgewareSetAutoStartCompletedEventArgs e);

@@ -1,0 +1,470 @@
+using Intermec.DataCollection.RFID;
+using System;
+using System.Resources;
+using System.ComponentModel;
+using System.Media;
+using System.Windows.Forms;
+using System.IO;
+
+namespace RenvoZo
+{
+    public partial class Form1 : Form
+    {
+        private void StopReadingCycle()
+        {
+            int num = 0;
+            this.timer1.Enabled = false;
+            this.timer2.Enabled = false;
+            this.timer11.Enabled = false;
+            if (!this.bTagsPerSecondTest)
+            {
+                if ((this.radio_Report_Event.Checked || this.radio_Report_NO.Checked ? 1 : (this.radio_Report_EventAll.Checked ? 1 : 0)) != 0)
+                {
+                    if (this.MyReader.OpenReaderCount > 0)
+                    {
+                        this.UserPressedStop = true;
+                        for (int index = this.RStartInd; index <= this.RStopInd; ++index)
+                        {
+                            this.RdrIndex = index;
+                            if (this.radio_Report_NO.Checked)
+                                this.PollForTags();
+                            else if (this.radio_Report_Event.Checked || this.radio_Report_EventAll.Checked)
+                            {
+                                this.CmdStartTime = DateTime.Now.Ticks;
+                                this.brdr[this.RdrIndex].StopReadingTags();
+                                this.CmdStopTime = DateTime.Now.Ticks;
+                            }
+                        }
+                    }
+                }
+                if (this.MyReader.DataLoggingEnabled)
+                {
+                    if (this.MyReader.TagCount > 0)
+                    {
+                        for (int index = 1; index <= MyReader.TagCount; ++index)
+                        {
+                            if (this.tabControl1.SelectedIndex == this.iTabPageMainScanTags && !this.chk_IgnoreDRMMode.Checked)
+                            {
+                                if (this.chk_DRM.Checked)
+                                {
+                                    StreamWriter wTagLog = myFiles.wTagLog[FileIndex];
+                                    int testCount = TestCount;
+                                    var str2 = MyReader.ReaderList[MyReader.TagIDRdrList[index], 2];
+                                    var str3 = MyReader.TagIDList[index];
+                                    string text1 = txt_IDTimeOut.Text;
+                                    string text2 = txt_AntTimeOut.Text;
+                                    wTagLog.Write(testCount + "," + index + "," + str2 + "," + str3 + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + text1 + "," + text2 + ",DRM=ON," + txt_SM_LogComments.Text + "\r\n");
+                                }
+                                else
+                                {
+                                    StreamWriter wTagLog = myFiles.wTagLog[FileIndex];
+                                    int testCount = TestCount;
+                                    var str2 = MyReader.ReaderList[MyReader.TagIDRdrList[index], 2];
+                                    var str3 = MyReader.TagIDList[index];
+                                    string text1 = txt_IDTimeOut.Text;
+                                    string text2 = txt_AntTimeOut.Text;
+                                    wTagLog.Write(testCount + "," + index + "," + str2 + "," + str3 + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + text1 + "," + text2 + ",DRM=OFF," + txt_SM_LogComments.Text + "\r\n");
+                                }
+                            }
+                            this.myFiles.wTagLog[this.FileIndex].Flush();
+                        }
+                        for (int index = this.RStartInd; index <= this.RStopInd; ++index)
+                        {
+                            if (this.tabControl1.SelectedIndex == this.iTabPageMainScanTags && !this.chk_IgnoreDRMMode.Checked)
+                            {
+                                if (this.chk_DRM.Checked)
+                                {
+                                    StreamWriter wsummaryLog = myFiles.wSummaryLog[FileIndex];
+                                    object[] objArray = new object[24];
+                                    objArray[0] = TestCount;
+                                    objArray[1] = ",";
+                                    objArray[2] = MyReader.ReaderList[index, 2];
+                                    objArray[3] = ",";
+                                    objArray[4] = MyReader.RdrTagCountList[index];
+                                    objArray[5] = ",";
+                                    objArray[6] = MyReader.ReadMethod;
+                                    objArray[7] = ",";
+                                    objArray[8] = txt_IDTries.Text;
+                                    objArray[9] = ",";
+                                    objArray[10] = txt_AntTries.Text;
+                                    objArray[11] = ",";
+                                    objArray[12] = txt_InitialQ.Text;
+                                    objArray[13] = ",";
+                                    objArray[14] = txt_FieldStrength.Text;
+                                    objArray[15] = ",";
+                                    objArray[16] = cmb_Session.SelectedIndex;
+                                    objArray[17] = ",";
+                                    objArray[18] = txt_IDTimeOut.Text;
+                                    objArray[19] = ",";
+                                    objArray[20] = txt_AntTimeOut.Text;
+                                    objArray[21] = ",DRM=ON,";
+                                    objArray[22] = txt_SM_LogComments.Text;
+                                    objArray[23] = "\r\n";
+                                    wsummaryLog.Write(string.Concat(objArray));
+                                }
+                                else
+                                {
+                                    StreamWriter wsummaryLog = myFiles.wSummaryLog[FileIndex];
+                                    object[] objArray = new object[24];
+                                    objArray[0] = TestCount;
+                                    objArray[1] = ",";
+                                    objArray[2] = MyReader.ReaderList[index, 2];
+                                    objArray[3] = ",";
+                                    objArray[4] = MyReader.RdrTagCountList[index];
+                                    objArray[5] = ",";
+                                    objArray[6] = MyReader.ReadMethod;
+                                    objArray[7] = ",";
+                                    objArray[8] = txt_IDTries.Text;
+                                    objArray[9] = ",";
+                                    objArray[10] = txt_AntTries.Text;
+                                    objArray[11] = ",";
+                                    objArray[12] = txt_InitialQ.Text;
+                                    objArray[13] = ",";
+                                    objArray[14] = txt_FieldStrength.Text;
+                                    objArray[15] = ",";
+                                    objArray[16] = cmb_Session.SelectedIndex;
+                                    objArray[17] = ",";
+                                    objArray[18] = txt_IDTimeOut.Text;
+                                    objArray[19] = ",";
+                                    objArray[20] = txt_AntTimeOut.Text;
+                                    objArray[21] = ",DRM=OFF,";
+                                    objArray[22] = txt_SM_LogComments.Text;
+                                    objArray[23] = "\r\n";
+                                    wsummaryLog.Write(string.Concat(objArray));
+                                }
+                            }
+                            this.myFiles.wSummaryLog[this.FileIndex].Flush();
+                        }
+                    }
+                    this.CloseLogFiles();
+                }
+            }
+            if (this.tabControl1.SelectedIndex == this.iTabPageMainScanTags)
+            {
+                this.listBox3.Items.Add((object)"Stopped");
+                this.tabPage3.BackColor = this.BC;
+            }
+            if (this.chk_Hidden_VerifyList.Checked)
+            {
+                int num1 = Convert.ToInt16(this.txt_Hidden_TotalTags.Text);
+                string[] strArray1 = (string[])null;
+                string[,] strArray2 = new string[200, 5];
+                string s1 = (string)null;
+                string s2 = ",";
+                char[] charArray = s2.ToCharArray();
+                string path = "InventoryList" + this.txt_Hidden_TotalTags.Text.Trim() + ".csv";
+                if (File.Exists(path))
+                {
+                    FileStream fileStream = (FileStream)null;
+                    try
+                    {
+                        fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
+                        return;
+                    }
+                    StreamReader reader = new StreamReader((Stream)fileStream);
+                    num = 0;
+                    while (!reader.EndOfStream)
+                    {
+                        ++num;
+                        s1 = reader.ReadLine();
+                        strArray1 = s1.Split(charArray);
+                        strArray2[num, 0] = strArray1[0];
+                        strArray2[num, 1] = strArray1[1];
+                        strArray2[num, 2] = strArray1[2];
+                        strArray2[num, 3] = strArray1[3];
+                    }
+                    reader.Close();
+                    fileStream.Close();
+                }
+                FileStream fileStream1 = (FileStream)null;
+                string path1 = "SingleReadTagsList.csv";
+                try
+                {
+                    fileStream1 = new FileStream(path1, FileMode.Append, FileAccess.Write);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
+                    return;
+                }
+                StreamWriter streamWriter2 = new StreamWriter((Stream)fileStream1);
+                FileStream fileStream2 = (FileStream)null;
+                string path2 = "MissedTagsList.csv";
+                try
+                {
+                    fileStream2 = new FileStream(path2, FileMode.Append, FileAccess.Write);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
+                    return;
+                }
+                StreamWriter streamWriter4 = new StreamWriter((Stream)fileStream2);
+                streamWriter2.WriteLine("new test");
+                streamWriter2.Flush();
+                streamWriter4.WriteLine("new test");
+                streamWriter4.Flush();
+                string s3 = (string)null;
+                bool flag1 = false;
+                bool flag2 = false;
+                int num2 = 0;
+                int num3 = 0;
+                int num4 = 0;
+                int num5 = 0;
+                string str5 = (string)null;
+                string str6 = (string)null;
+                string str7 = (string)null;
+                string str2 = "Total Tags Read = " + (object)MyReader.TagCount + "\r\n\r\n";
+                if (MyReader.TagCount > 0)
+                {
+                    for (int index = 1; index <= num1; ++index)
+                    {
+                        flag1 = false;
+                        for (int index1 = 1; index1 <= MyReader.TagCount; ++index1)
+                        {
+                            flag2 = false;
+                            try
+                            {
+                                num = (int)Convert.ToInt16(MyReader.TagIDList[index1].ToString().Substring(0, 2));
+                            }
+                            catch (Exception)
+                            {
+                                flag2 = true;
+                            }
+                            if (!flag2 && index == num)
+                            {
+                                if (MyReader.TagIDCountList[index1] == 1 && this.chk_Hidden_Singles.Checked)
+                                {
+                                    ++num2;
+                                    str5 = str5 + "Single Read: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                    streamWriter2.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + "," + this.txt_SM_LogComments.Text);
+                                    streamWriter2.Flush();
+                                }
+                                str2 = str2 + "Tag: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                flag1 = true;
+                                break;
+                            }
+                        }
+                        if (!flag1 && !flag2 && (this.chk_UseFilters.Checked && strArray2[index, 2].Equals("C") || !this.chk_UseFilters.Checked))
+                        {
+                            ++num3;
+                            if (strArray2[index, 2].Equals("I"))
+                            {
+                                ++num4;
+                                str6 = str6 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                            }
+                            if (strArray2[index, 2].Equals("C"))
+                            {
+                                ++num5;
+                                str7 = str7 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                            }
+                            streamWriter4.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + ",Description: " + strArray2[index, 3] + "," + this.txt_SM_LogComments.Text);
+                            streamWriter4.Flush();
+                        }
+                    }
+                    streamWriter2.Close();
+                    fileStream1.Close();
+                    streamWriter4.Close();
+                    fileStream2.Close();
+                    if (this.chk_Hidden_Singles.Checked)
+                    {
+                        if (this.chk_Hidden_CaseLevelOnly.Checked)
+                        {
+                            s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nSingle Tags = " + (object)num2 + "\r\nSingle List:\r\n" + str5;
+                        }
+                        else
+                        {
+                            s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\nTotal Missed Item Tags = " + (object)num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6 + "\r\n\r\nSingle Tags = " + (object)num2 + "\r\nSingle List:\r\n" + str5;
+                        }
+                    }
+                    else if (this.chk_Hidden_CaseLevelOnly.Checked)
+                    {
+                        s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\n\r\nCase Tags:\r\n" + str7;
+                    }
+                    else
+                    {
+                        s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\nTotal Missed Item Tags = " + (object)num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6;
+                    }
+                    if (num5 == 0 && this.chk_Hidden_CaseLevelOnly.Checked)
+                        this.QuickCommandSound.Play();
+                    if (num5 > 0 && this.chk_Hidden_CaseLevelOnly.Checked)
+                        this.CriticalErrorSound.Play();
+                    if (num5 == 0 && num4 == 0 && !this.chk_Hidden_CaseLevelOnly.Checked)
+                        this.QuickCommandSound.Play();
+                    if (num5 > 0 || num4 > 0)
+                    {
+                        if (!this.chk_Hidden_CaseLevelOnly.Checked)
+                            this.CriticalErrorSound.Play();
+                    }
+                    if (this.chk_Hidden_ShowPalletList.Checked)
+                        MessageBox.Show(str2);
+                    if (this.chk_Hidden_ShowMissedList.Checked)
+                        MessageBox.Show(s3);
+                }
+            }
+            this.MyReader.ScriptModeRunningState = false;
+            this.MyReader.ScanTagRunningState = false;
+            this.chk_SM_LogOn.Enabled = true;
+            this.chk_SM_LogAll.Enabled = true;
+            this.bTagsPerSecondTest = false;
+            this.SetButtonStates(-1, 1, -1, -1, 1, 0, -1, -1, 1, 0, 1, -1, -1, -1, -1, -1, -1, 1, 1, -1, 1, 1);
+        }
+
+        private string CreateWriteString(long tLen)
+        {
+            string str = "";
+            Random random = new Random();
+            while ((long)str.Length < tLen)
+                str += ((int)(10.0 * random.NextDouble())).ToString();
+            return str;
+        }
+
+        private void SetButtonStates(int A, int B, int C, int D, int E, int F, int G, int H, int I, int J, int K, int L, int M, int N, int O, int P, int Q, int R, int S, int T, int U, int V)
+        {
+            if (A == 0)
+                this.button1.Enabled = false;
+            if (A == 1)
+                this.button1.Enabled = true;
+            if (B == 0)
+                this.button2.Enabled = false;
+            if (B == 1)
+                this.button2.Enabled = true;
+            if (C == 0)
+                this.button3.Enabled = false;
+            if (C == 1)
+                this.button3.Enabled = true;
+            if (D == 0)
+                this.button4.Enabled = false;
+            if (D == 1)
+                this.button4.Enabled = true;
+            if (E == 0)
+                this.button5.Enabled = false;
+            if (E == 1)
+                this.button5.Enabled = true;
+            if (F == 0)
+                this.button6.Enabled = false;
+            if (F == 1)
+                this.button6.Enabled = true;
+            if (G == 0)
+                this.button7.Enabled = false;
+            if (G == 1)
+                this.button7.Enabled = true;
+            if (H == 0)
+                this.button8.Enabled = false;
+            if (H == 1)
+                this.button8.Enabled = true;
+            if (L == 0)
+                this.button12.Enabled = false;
+            if (L == 1)
+                this.button12.Enabled = true;
+            if (M == 0)
+                this.btn_StartScriptMode.Enabled = false;
+            if (M == 1)
+                this.btn_StartScriptMode.Enabled = true;
+            if (N == 0)
+                this.btn_StopScriptMode.Enabled = false;
+            if (N == 1)
+                this.btn_StopScriptMode.Enabled = true;
+            if (Q == 0)
+                this.btn_LoadScript.Enabled = false;
+            if (Q != 1)
+                return;
+            this.btn_LoadScript.Enabled = true;
+        }
+
+        private void LoadIPAddress()
+        {
+            string path = this.AppCurrentDir + "IPAddress.txt";
+            if (!File.Exists(path))
+                return;
+            FileStream fs = this.Open_FileStream(path, FileMode.Open);
+            if (fs == null)
+                return;
+            StreamReader reader = this.Open_StreamReader(fs);
+            if (reader == null)
+            {
+                fs.Close();
+            }
+            else
+            {
+                string line = reader.ReadLine().ToString();
+                int startIndex = line.IndexOf("=") + 1;
+                string Right = line.Substring(startIndex);
+                if (line.StartsWith("TCPIP"))
+                {
+                    this.txt_ReaderIPAddr.Text = Right.Trim();
+                    this.radioButton1.Checked = true;
+                }
+                if (line.StartsWith("COM"))
+                {
+                    this.textBox2.Text = Right.Trim();
+                    this.radioButton2.Checked = true;
+                }
+                reader.Close();
+                fs.Close();
+            }
+        }
+
+        private void LoadAPPSettings()
+        {
+            string path = this.AppCurrentDir + "UserApplicationSettings.txt";
+            if (!File.Exists(path))
+                return;
+            FileStream fs = this.Open_FileStream(path, FileMode.Open);
+            if (fs == null)
+                return;
+            StreamReader reader = this.Open_StreamReader(fs);
+            if (reader == null)
+            {
+                fs.Close();
+            }
+            else
+            {
+                string upper = reader.ReadLine().ToString().ToUpper();
+                try
+                {
+                    if (upper.StartsWith("TOOLTIPHELP"))
+                    {
+                        if (upper.IndexOf("TRUE") > 0)
+                            this.checkBox41.Checked = true;
+                        else
+                            this.checkBox41.Checked = false;
+                    }
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Exception while checking ToolTipHelp setting" + upper);
+                }
+                reader.Close();
+                fs.Close();
+            }
+        }
+
+        private void SaveAPPSettings()
+        {
+            string path = this.AppCurrentDir + "UserApplicationSettings.txt";
+            FileStream fs = this.Open_FileStream(path, FileMode.Create);
+            if (fs == null)
+                return;
+            StreamWriter Wr = this.Open_StreamWriter(fs);
+            if (Wr == null)
+            {
+                fs.Close();
+            }
+            else
+            {
+                if (this.checkBox41.Checked)
+                    Wr.WriteLine("TOOLTIPHELP=TRUE");
+                else
+                    Wr.WriteLine("TOOLTIPHELP=FALSE");
+                Wr.Flush();
+                Wr.Close();
+                fs.Close();
+            }
+        }
+    }
+}

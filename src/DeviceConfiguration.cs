@@ -177,6 +177,39 @@ public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHtt
     public event GetWirelessIPv6AutoConfigureCompletedEventHandler GetWirelessIPv6AutoConfigureCompleted;
 
     public event SetWirelessIPv6StaticAddressCompletedEventHandler SetWirelessIPv6StaticAddressCompleted;
+
+    /// <summary>
+    /// Raised by the date, time and mount calls in CSharpWebServices/Service_1.asmx.cs.
+    /// </summary>
+    public event SetUTCTimeCompletedEventHandler SetUTCTimeCompleted;
+
+    public event GetUTCTimeCompletedEventHandler GetUTCTimeCompleted;
+
+    public event SetSystemDateCompletedEventHandler SetSystemDateCompleted;
+
+    public event GetSystemDateCompletedEventHandler GetSystemDateCompleted;
+
+    public event GetSupportedCIFSMountCountCompletedEventHandler GetSupportedCIFSMountCountCompleted;
+
+    public event AddCIFSMountCompletedEventHandler AddCIFSMountCompleted;
+
+    public event RemoveCIFSMountCompletedEventHandler RemoveCIFSMountCompleted;
+
+    public event GetCIFSMountsCompletedEventHandler GetCIFSMountsCompleted;
+
+    public event GetCIFSMountStatusCompletedEventHandler GetCIFSMountStatusCompleted;
+
+    public event GetCIFSMountDetailsCompletedEventHandler GetCIFSMountDetailsCompleted;
+
+    public event GetSupportedNFSMountCountCompletedEventHandler GetSupportedNFSMountCountCompleted;
+
+    public event AddNFSMountCompletedEventHandler AddNFSMountCompleted;
+
+    public event RemoveNFSMountCompletedEventHandler RemoveNFSMountCompleted;
+
+    public event GetNFSMountsCompletedEventHandler GetNFSMountsCompleted;
+
+    public event GetNFSMountStatusCompletedEventHandler GetNFSMountStatusCompleted;
 }
 #endregion
 

@@ -2,8 +2,6 @@ using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 
-namespace CSharpWebServices
-{
 	public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHttpClientProtocol
 	{
 		#region Date - Time
@@ -813,4 +811,3 @@ namespace CSharpWebServices
 		}
 		#endregion
 	}
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace DeviceConfiguration {
     using System.Xml.Serialization;
     using System;
     using System.Web.Services.Protocols;
@@ -588,7 +587,38 @@ namespace DeviceConfiguration {
         public void GetEthernetIPv6AutoConfigureAsync(int ethinterface) {
             this.GetEthernetIPv6AutoConfigureAsync(ethinterface, null);
         }
+        
+        /// <remarks/>
+        public void GetEthernetIPv6AutoConfigureAsync(int ethinterface, object userState) {
+            if ((this.GetEthernetIPv6AutoConfigureOperationCompleted == null)) {
+                this.GetEthernetIPv6AutoConfigureOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetEthernetIPv6AutoConfigureOperationCompleted);
+            }
+            this.InvokeAsync("GetEthernetIPv6AutoConfigure", new object[] {
+                        ethinterface}, this.GetEthernetIPv6AutoConfigureOperationCompleted, userState);
+        }
+        
+        private void OnGetEthernetIPv6AutoConfigureOperationCompleted(object arg) {
+            if ((this.GetEthernetIPv6AutoConfigureCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetEthernetIPv6AutoConfigureCompleted(this, new GetEthernetIPv6AutoConfigureCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [return: System.Xml.Serialization.XmlElementAttribute("Result")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="idws", ResponseNamespace="idws", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool RebootDevice() {
+            object[] results = this.Invoke("RebootDevice", new object[0]);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [return: System.Xml.Serialization.XmlElementAttribute("SerialNumber", IsNullable=true)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="idws", ResponseNamespace="idws", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetSerialNumber() {
+            object[] results = this.Invoke("GetSerialNumber", new object[0]);
+            return ((string)(results[0]));
+        }
     }
-}
 
 #pragma warning restore 1591

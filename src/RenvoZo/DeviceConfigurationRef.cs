@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace RENVOZO {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
@@ -218,5 +217,4 @@ namespace RENVOZO {
         /// <remarks/>
         public event GetBRIAttributeTagTypeEnabledCompletedEventHandler GetBRIAttributeTagTypeEnabledCompleted;
     }
-}
 #pragma warning restore 1591

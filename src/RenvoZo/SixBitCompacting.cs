@@ -85,7 +85,7 @@ namespace RenvoZo
           // The year is stored as a sign bit plus a 7-bit offset from 2000. For example, 2013
           // gives 1 and 0001101. Offsets of 128 or more overflow the 7 bits.
           iOffset = iYearValue - 2000;
-          sDateHex = ConvertDecimalToBin(iOffset, 7);
+          sDateHex = ConvertDecimalToBin(Math.Abs(iOffset), 7);
 
           if (iOffset >= 0)
           {
@@ -177,8 +177,9 @@ namespace RenvoZo
 
           try
           {
+              // ConvertHexToDecimal answers -1 for a serial that is not hex: that serial stays text.
               iTest = ConvertHexToDecimal(TagSerialNum);
-              TagSerialNum = iTest.ToString();
+              if (iTest != -1) TagSerialNum = iTest.ToString();
           }
           catch (FormatException)
           {

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace WMControl {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
@@ -8,10 +7,6 @@ namespace WMControl {
     using System.Xml.Serialization;
     
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="DeviceConfiguration", Namespace="http://192.168.1.115:64907/DeviceConfiguration.wsdl")]
     public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -613,6 +608,5 @@ namespace WMControl {
             return ((bool)(results[0]));
         }
     }
-}
 
 #pragma warning restore 1591

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace RENVOZO.DeviceConfiguration {
     using System.Web.Services;
     using System.Diagnostics;
     using System.Web.Services.Protocols;
@@ -9,10 +8,6 @@ namespace RENVOZO.DeviceConfiguration {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="DeviceConfiguration", Namespace="http://192.168.1.115:64907/DeviceConfiguration.wsdl")]
     public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -222,6 +217,5 @@ namespace RENVOZO.DeviceConfiguration {
         /// <remarks/>
         public event SetRadiusServerSecretCompletedEventHandler SetRadiusServerSecretCompleted;
     }
-}
 
 #pragma warning restore 1591

@@ -1,4 +1,3 @@
-namespace RENVOZO.DeviceConfiguration {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.Web.Services.Protocols;
@@ -6,10 +5,6 @@ namespace RENVOZO.DeviceConfiguration {
     using System.Web.Services;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="DeviceConfiguration", Namespace="http://192.168.1.115:64907/DeviceConfiguration.wsdl")]
     public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback GetServiceVersionOperationCompleted;
@@ -1144,4 +1139,3 @@ namespace RENVOZO.DeviceConfiguration {
         
         private GetRadiusServerPortCompletedEventHandler getRadiusServerPortCompleted;
     }
-}

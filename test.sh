@@ -1,14 +1,19 @@
 #!/bin/sh
-# Builds the program and its tests, then runs the tests under Mono (and Xvfb, for the window).
+# Builds the program, its stand-ins and its tests, then runs the tests under Mono and Xvfb.
 set -e
 cd "$(dirname "$0")"
 missing=""
 command -v mono >/dev/null 2>&1 || missing="$missing mono-devel"
 command -v xvfb-run >/dev/null 2>&1 || missing="$missing xvfb"
+command -v ping >/dev/null 2>&1 || missing="$missing iputils-ping"
 if [ -n "$missing" ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
 fi
 dotnet build tests/RenvoZo.Tests/RenvoZo.Tests.csproj -c Release -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The console runs from the test folder, so the program's folder (Application.StartupPath) and
+# the working directory are the folder that holds RenvoZo.exe, its sounds and the tests.
+bin=tests/RenvoZo.Tests/bin/Release/net48
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$bin"/
+cd "$bin"
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" tests/RenvoZo.Tests/bin/Release/net48/RenvoZo.Tests.dll -parallel none "$@"
+xvfb-run -a mono xunit.console.exe RenvoZo.Tests.dll -parallel none "$@"

@@ -253,6 +253,26 @@ namespace RenvoZo
         }
 
         /// <summary>
+        /// Loads the tags that PollTags returned for brdr[RdrIndex] into RspMsgList[1..RspCount] as
+        /// tag lines, "H" + EPC followed by each field in the order asked for, the form a direct read
+        /// answers, and passes each line to ProcessTagData so polled tags are counted and shown the
+        /// same way.
+        /// </summary>
+        private void LoadTagDataToRspList()
+        {
+            RspCount = 0;
+            foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
+            {
+                string sLine = "H" + tag.ToString();
+                foreach (Intermec.DataCollection.RFID.TagField tagfield in tag.TagFields.FieldArray)
+                    sLine = sLine + " " + tagfield.ToString();
+                RspMsgList[++RspCount] = sLine;
+            }
+            for (int i = 1; i <= RspCount; i++)
+                ProcessTagData(RspMsgList[i]);
+        }
+
+        /// <summary>
         /// Runs the command at mySF.CMDIndex; returns RunReaders' result for reader commands and 0
         /// for the commands handled here.
         /// </summary>

@@ -59,7 +59,7 @@ namespace RenvoZo
 
         private void button33_Click(object sender, System.EventArgs e)
         {
-            string[,] UFields = new string[100, 3];
+            int UFields = 0;
 
             UFields = ParseUserComments();
             myGrids.Grid12Setup(listView12, UFields);

@@ -647,6 +647,27 @@ namespace RenvoZo
             return true;
         }
 
+        /// <summary>
+        /// Mails an alert: the SMTP host, port and sender come from system.net/mailSettings in the
+        /// program's config file, the recipient from its AlertEmailTo setting. A failed send is
+        /// listed in listBox1 and does not stop the caller's own error handling.
+        /// </summary>
+        private void EmailAlert(string tSubject, string tBody)
+        {
+            try
+            {
+                System.Net.Mail.MailMessage tMessage = new System.Net.Mail.MailMessage();
+                tMessage.To.Add(System.Configuration.ConfigurationManager.AppSettings["AlertEmailTo"]);
+                tMessage.Subject = tSubject;
+                tMessage.Body = tBody;
+                new System.Net.Mail.SmtpClient().Send(tMessage);
+            }
+            catch (Exception ex)
+            {
+                listBox1.Items.Add("E-mail alert not sent: " + ex.Message);
+            }
+        }
+
 		public int RunReaders(int tmpStart, int tmpStop)
 		{
 			int Result = 0;

@@ -11,7 +11,7 @@ namespace ReaderStandIn
     /// field and the GPIO state belong to the reader, so every connection sees the same ones;
     /// attributes, triggers, the UTIL log and a running READ belong to the connection.
     /// </summary>
-    public class BriServer
+    public class BriServer : System.IDisposable
     {
         private readonly TcpListener listener;
         private readonly List<BriSession> sessions = new List<BriSession>();
@@ -44,6 +44,11 @@ namespace ReaderStandIn
             List<BriSession> open;
             lock (sessions) open = new List<BriSession>(sessions);
             foreach (BriSession session in open) session.Close();
+        }
+
+        public void Dispose()
+        {
+            Stop();
         }
 
         private void Accept()

@@ -480,6 +480,8 @@ namespace RenvoZo
                     return;
                 }
 
+                if (radioButton1.Checked) sReaderSerialNumber = new RebootHelper().GetSerialNumber(ipAddrString);
+
                 if (listBox5.Items.Count == 2)
                 {
                     // bIgnoreMe stops the listBox5 selection-change handler from reacting to this

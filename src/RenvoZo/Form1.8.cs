@@ -532,6 +532,7 @@ namespace RenvoZo
             // with the count.
             for (i = 0; i < 20; i++)
             {
+                myDeviceTree.RemoveTreeNode(MyReader.ReaderList[i, 2]);
                 MyReader.ReaderList[i, 0] = "";
                 MyReader.ReaderList[i, 1] = "";
                 MyReader.ReaderList[i, 2] = "";

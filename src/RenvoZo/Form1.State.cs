@@ -4,6 +4,7 @@ using System.IO;
 using System.Media;
 using System.Windows.Forms;
 using Intermec.DataCollection.RFID;
+using DeviceTreeFunctions;
 
 namespace RenvoZo
 {
@@ -29,6 +30,7 @@ namespace RenvoZo
         private ObjectList MyObjects;
         private CurrentTags CTags;
         private TIDProgramQT4Tags myTIDProgramQT4Tags;
+        private DeviceTree myDeviceTree;
 
         private SoundPlayer TAGSound;
         private SoundPlayer RdrOpenSound;
@@ -124,6 +126,7 @@ namespace RenvoZo
             CTags.TagCounts = new long[1000];
 
             InitializeComponent();
+            myDeviceTree = new DeviceTree(treeView1);
 
             myFiles.VerifyDirectories();
             VerifySoundFiles();

@@ -748,6 +748,7 @@ namespace RenvoZo
                     MyReader.ReaderList[ReaderListCount, 1] = "TCPIP";
                     MyReader.ReaderList[ReaderListCount, 2] = txt_ReaderIPAddr.Text;
                     listBox5.Items.Add(MyReader.ReaderList[ReaderListCount, 1] + ": " + MyReader.ReaderList[ReaderListCount, 2]);
+                    myDeviceTree.AddTreeNode(MyReader.ReaderList[ReaderListCount, 2]);
                     listBox5.Refresh();
                 }
                 else if (radioButton2.Checked == true)

@@ -124,5 +124,36 @@ namespace RenvoZo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void OpeningReadsTheReaderSerialAndTheHostTreeFillsTheAddress()
+        {
+            FormHarness.ClearSavedFiles();
+            var service = new DeviceService(64907, "0000000000A7");
+            service.Start();
+            try
+            {
+                using (StartReader())
+                using (var ui = new FormHarness())
+                {
+                    ui.Type("txt_ReaderIPAddr", "127.0.0.1");
+                    ui.Click("button1");
+                    Assert.Equal("0000000000A7", ui.Field("sReaderSerialNumber"));
+
+                    ui.Click("button2");
+                    var tree = ui.Get<TreeView>("treeView1");
+                    ui.Type("txt_ReaderIPAddr", "");
+                    tree.SelectedNode = tree.Nodes["127.0.0.1"];
+                    Assert.Equal("127.0.0.1", ui.Get<TextBox>("txt_ReaderIPAddr").Text);
+
+                    ui.Click("button12");
+                    Assert.Empty(tree.Nodes);
+                }
+            }
+            finally
+            {
+                service.Stop();
+            }
+        }
     }
 }

@@ -273,10 +273,9 @@ namespace RenvoZo
 			sCurrentGPIOEVTMSG = EvtArgs.TriggerNameString.ToString();
 			if (MyReader.DataLoggingEnabled == true && chk_SC_LogEvents.Checked)
 			{
-				// The event log uses RStartInd before it is narrowed below, so the entry goes to
-				// the log of the first reader in the current range.
-				myFiles.wEventLog[RStartInd].WriteLine("EVT:GPIO," + EvtArgs.TriggerNameString.ToString() + ","+ EvtArgs.GPIOstate.ToString() +","+TempDate + "," + TempTime);
-				myFiles.wEventLog[RStartInd].Flush();
+				// The event log is the one CreateEventLogFile opened, at FileIndex.
+				myFiles.wEventLog[FileIndex].WriteLine("EVT:GPIO," + EvtArgs.TriggerNameString.ToString() + ","+ EvtArgs.GPIOstate.ToString() +","+TempDate + "," + TempTime);
+				myFiles.wEventLog[FileIndex].Flush();
 			}
 			RStartInd = RdrIndex;
 			RStopInd = RdrIndex;

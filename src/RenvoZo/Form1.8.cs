@@ -633,7 +633,7 @@ namespace RenvoZo
             myGrids.Grid2Setup(listView2, mySF.iANTENNAINDEX, mySF.iRSSIINDEX, mySF.iTIMEINDEX, mySF.iTIDINDEX);
 
             //Run the setup commands
-            if (comboBox4.SelectedIndex == 0)
+            if (comboBox6.SelectedIndex == 0)
             {
                 RStartInd = 1;
                 RStopInd = MyReader.OpenReaderCount;

@@ -649,18 +649,19 @@ namespace RenvoZo
 
         /// <summary>
         /// Mails an alert: the SMTP host, port and sender come from system.net/mailSettings in the
-        /// program's config file, the recipient from its AlertEmailTo setting. A failed send is
-        /// listed in listBox1 and does not stop the caller's own error handling.
+        /// program's config file, the recipient from its AlertEmailTo setting. The file is opened
+        /// directly, because under Mono ConfigurationManager stops reading it once the device web
+        /// service client has run. A failed send is listed in listBox1 and does not stop the
+        /// caller's own error handling.
         /// </summary>
         private void EmailAlert(string tSubject, string tBody)
         {
             try
             {
-                System.Net.Mail.MailMessage tMessage = new System.Net.Mail.MailMessage();
-                tMessage.To.Add(System.Configuration.ConfigurationManager.AppSettings["AlertEmailTo"]);
-                tMessage.Subject = tSubject;
-                tMessage.Body = tBody;
-                new System.Net.Mail.SmtpClient().Send(tMessage);
+                System.Configuration.Configuration tConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                System.Net.Configuration.SmtpSection tSmtp = (System.Net.Configuration.SmtpSection)tConfig.GetSection("system.net/mailSettings/smtp");
+                System.Net.Mail.MailMessage tMessage = new System.Net.Mail.MailMessage(tSmtp.From, tConfig.AppSettings.Settings["AlertEmailTo"].Value, tSubject, tBody);
+                new System.Net.Mail.SmtpClient(tSmtp.Network.Host, tSmtp.Network.Port).Send(tMessage);
             }
             catch (Exception ex)
             {

@@ -10,13 +10,15 @@ namespace RenvoZo.Tests
     /// <summary>
     /// Makes Form1 as Program.Main does and drives it as a user would: tabs, clicks and typed
     /// text. Message boxes the form shows are closed (with the answer set in Answer) and their
-    /// texts kept in Messages, so an unattended run never blocks on one.
+    /// texts kept in Messages, and a file dialog is answered with FileAnswer, so an unattended
+    /// run never blocks on one.
     /// </summary>
     internal sealed class FormHarness : IDisposable
     {
         public readonly Form1 Form;
         public readonly List<string> Messages = new List<string>();
         public string Answer = "OK";
+        public string FileAnswer;
         private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
 
         /// <summary>Clears the files the program keeps in its folder, so each test starts afresh.</summary>
@@ -92,10 +94,27 @@ namespace RenvoZo.Tests
             return typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Form);
         }
 
+        public void SetField(string name, object value)
+        {
+            typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Form, value);
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            return typeof(Form1).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Form, args);
+        }
+
         private void CloseMessageBoxes(object sender, EventArgs e)
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (box != Form && box.GetType().Name == "DialogForm")
+                {
+                    // Mono's file dialog: the second combo box is the file name.
+                    box.Controls.Cast<Control>().OfType<ComboBox>().ElementAt(1).Text = FileAnswer;
+                    box.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                    continue;
+                }
                 if (box == Form || box.GetType().Name != "MessageBoxForm")
                     continue;
                 var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

@@ -661,19 +661,19 @@ namespace RenvoZo
                 //---Check the password
                 if (chk_LockTID.Checked == true)
                 {
-                    if (chk_LockTID.Text == null)
+                    if (txt_TIDTagPassword.Text == null)
                     {
                         MessageBox.Show("You must enter a 4 byte hex password!");
                         txt_TIDTagPassword.Focus();
                         return;
                     }
-                    if (chk_LockTID.Text.Length == 0)
+                    if (txt_TIDTagPassword.Text.Length == 0)
                     {
                         MessageBox.Show("You must enter a 4 byte hex password!");
                         txt_TIDTagPassword.Focus();
                         return;
                     }                    
-                    if (chk_LockTID.Text.Length != 8)
+                    if (txt_TIDTagPassword.Text.Length != 8)
                     {
                         MessageBox.Show("You must enter a 4 byte hex password!");
                         txt_TIDTagPassword.Focus();

@@ -753,9 +753,7 @@ namespace RenvoZo
           {
             ExcludeEPCID = tag.ToString();
 
-            // Looks at the last parsed reply, which ParseStringMsg left behind, not at this tag's
-            // text.
-            if (RspMsgList[RspCount].IndexOf("ANTFAULT") >= 0)
+            if (tag.ToString().IndexOf("ANTFAULT") >= 0)
             {
               AlertSound.Play();
               PostMsgLV4("ANTFAULT");
@@ -904,7 +902,7 @@ namespace RenvoZo
           foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
           {
             ExcludeEPCID = tag.ToString();
-            if (RspMsgList[RspCount].IndexOf("ANTFAULT") < 0)
+            if (tag.ToString().IndexOf("ANTFAULT") < 0)
             {
               if (tag.TagFields.ItemCount > 0)
               {
@@ -1029,6 +1027,14 @@ namespace RenvoZo
         private void btn_DecommissionTag_Click(object sender, System.EventArgs e)
         {
             btn_DecommissionTag.Enabled = false;
+            // In auto mode timer8 decommissions each tag in the field until STOP AUTO is pressed.
+            if (chk_AutoQT4Enable.Checked == true)
+            {
+                btn_ProgramTIDToEPCBank.Text = "STOP AUTO";
+                bProgramTIDToEPCBankAuto = true;
+                timer8.Enabled = true;
+                return;
+            }
             DecommissionTag();
             btn_DecommissionTag.Enabled = true;
         }
@@ -1135,7 +1141,7 @@ namespace RenvoZo
             {
                 txt_StringLen.Enabled = true;
                 rb_HexDataString.Enabled = true;
-                rb_ASCIIDataString.Enabled = false;
+                rb_ASCIIDataString.Enabled = true;
                 chk_UseDecimalHexValues.Enabled = true;
                 richTextBox1.Enabled = true;
             }

@@ -25,7 +25,8 @@ namespace RenvoZo {
             // FileMode.Create truncates, so the file holds only the latest index.
             var outfile = new FileStream(sInputFile, FileMode.Create);
             var sw = new StreamWriter(outfile);
-            sw.WriteLine(iLCCIT65TagIndex.ToString());
+            // Both callers save after the index has moved on to the next tag.
+            sw.WriteLine((iLCCIT65TagIndex - 1).ToString());
             sw.Flush();
             sw.Close();
             sw = null;

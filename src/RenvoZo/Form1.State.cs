@@ -134,6 +134,7 @@ namespace RenvoZo
             LoadIPAddress();
             LoadAPPSettings();
             LoadMyQuickCommandList();
+            LoadTagCommissionTagIDList();
 
             myGrids.Grid1Setup(listView1, bAnt, bTime, bTID, bRSSI, bRDField, bWRField, bRNSI, bLRSSI, bLDELTA, bSNR, bMOVING, bMPS, bMPSTOL, bCHAN, bANGLE, bLANGLE, bFTIME, bLTIME, EPCGridWidth);
             myGrids.Grid2Setup(listView2, mySF.iANTENNAINDEX, mySF.iRSSIINDEX, mySF.iTIMEINDEX, mySF.iTIDINDEX);

@@ -168,13 +168,14 @@ namespace ReaderStandIn
             return lines;
         }
 
-        // WRITE field=value ... [PASSWORD=H..] [WHERE ...]: one status per field, WROK, WRERR or PVERR
+        // WRITE [FJBURSTWRITE] field=value ... [PASSWORD=H..] [WHERE ...]: one status per field, WROK, WRERR or PVERR
         private List<string> Write(BriCommand command)
         {
             List<FieldSpec> fields = new List<FieldSpec>();
             List<byte[]> values = new List<byte[]>();
             foreach (string item in command.Items)
             {
+                if (item == "FJBURSTWRITE") continue; // the write option of the FWS shortcut: no radio here, so a plain write
                 int eq = item.IndexOf('=');
                 FieldSpec field = FieldSpec.Parse(eq > 0 ? item.Substring(0, eq) : item);
                 if (eq <= 0 || !field.IsMemory || item.StartsWith("TAGID")) throw new FormatException(item);

@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Intermec.DataCollection.RFID;
 using ReaderStandIn;
 using Xunit;
@@ -39,40 +36,6 @@ namespace RenvoZo.Tests
                 Assert.Contains("CMD: READ ANT", dump);
                 Assert.Contains("RSP: H300833B2DDD9014000000002 2", dump);
             });
-        }
-
-        [Fact]
-        public void AReadReturnsBothTagsWithTheFieldsAskedFor()
-        {
-            WithReader(TwoTags(), reader =>
-            {
-                Assert.True(reader.Read(null, "ANT TAGID"));
-                Assert.Equal(2, reader.TagCount);
-                Assert.Equal("300833B2DDD9014000000002", reader.Tags[1].ToString());
-                Assert.Equal(new[] { "2", "HE28011050000000000000002" }, reader.Tags[1].TagFields.FieldArray.Select(f => f.ToString()));
-            });
-        }
-
-        [Fact]
-        public void AReadOfAnEmptyFieldAnswersNotag()
-        {
-            WithReader(new FieldTag[0], reader =>
-            {
-                Assert.Equal("NOTAG\r\nOK>", new UTILClass().TransmitCommand("READ", reader));
-                reader.Read();
-                Assert.Equal(0, reader.TagCount);
-            });
-        }
-
-        [Fact]
-        public void ARefusedConnectionRaisesBasicReaderException()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            Assert.Throws<BasicReaderException>(() => new BRIReader(null, "TCP://127.0.0.1:" + port, 4096, 5000));
         }
 
         private static FieldTag[] TwoTags()

@@ -87,9 +87,11 @@ namespace RenvoZo
                 }
                 
                 // A reader object can be built without throwing and still not be connected; this
-                // is reported as -1, the same code used for a response timeout.
+                // is reported as -1, the same code used for a response timeout, and the object is
+                // disposed here because CloseIDLReader skips readers that are not connected.
                 if (!brdr[RdrIndex].IsConnected)
                 {
+                    brdr[RdrIndex].Dispose();
                     MyReader.ReaderStatusList[RdrIndex] = -1;  // -1 IS USED FOR RESPONSE TIMEOUT
                     return Result = false;
                 }
@@ -106,10 +108,9 @@ namespace RenvoZo
                 return Result = false;
             }
             CmdStopTime = System.DateTime.Now.Ticks;
-            // Ticks are 100 ns units, so dividing by 1,000,000 gives tenths of a second, not
-            // seconds: 2 s of ticks (20,000,000) shows as 20. TransmitCommand divides by
-            // 10,000,000 and reports true seconds.
-            float ProcessTime = ((float)(CmdStopTime - CmdStartTime)) / 1000000;
+            // Ticks are 100 ns units, so dividing by 10,000,000 gives seconds, as in
+            // TransmitCommand.
+            float ProcessTime = ((float)(CmdStopTime - CmdStartTime)) / 10000000;
             listBox1.Items.Add("IDL connection time = " + ProcessTime);
             listBox1.SelectedIndex = listBox1.Items.Count - 1;
 
@@ -167,9 +168,9 @@ namespace RenvoZo
             // Save reader settings
             SaveReaderSettings();
 
-            // Only readers with status 0 are disposed and counted down. A reader at -1 or -2
-            // leaves OpenReaderCount unchanged.
-            if (MyReader.ReaderStatusList[RdrIndex] == 0)
+            // A connected reader is disposed and counted down even when a failed command left
+            // it at -1. A reader at -2 never got a reader object, so OpenReaderCount is unchanged.
+            if (MyReader.ReaderStatusList[RdrIndex] != -2)
             {
                 if (brdr[RdrIndex].IsConnected)
                 {
@@ -345,8 +346,8 @@ namespace RenvoZo
 
                 listView6.Items[1].SubItems[1].Text = MyReader.TagCount.ToString();
                 listView6.Items[2].SubItems[1].Text = MyReader.TotalCurrentTagCount.ToString();
-                // tTime is never assigned, so this cell always shows 0.0000 here until
-                // TransmitCommand writes the average into it.
+                // The same average TransmitCommand writes: total time divided by cycles.
+                tTime = MyReader.SumProcessTime[RdrIndex] / MyReader.CycleCount[RdrIndex];
                 listView6.Items[3].SubItems[1].Text = tTime.ToString("#0.0000");
             }
 			return Result;
@@ -464,15 +465,15 @@ namespace RenvoZo
 
             long WriteLen = 0;
 
-            // The field length box is multiplied by 2, so each unit is two characters of write
-            // data; a length of 12 gives 24. Convert.ToInt64 throws if the box is empty or not a
-            // number.
-            WriteLen = 2 * Convert.ToInt64(txt_FieldLength.Text);
             // When random data is enabled but no write radio button is checked, CurrentCMD is left
             // unchanged, so SendCommandList's earlier assignment of the raw command stays in
             // effect.
             if (bWriteRndData)
             {
+                // The field length box is multiplied by 2, so each unit is two characters of write
+                // data; a length of 12 gives 24. It is read only for random data, which
+                // VerifyReadOrWriteSettings turns on after writing an empty box back as "0".
+                WriteLen = 2 * Convert.ToInt64(txt_FieldLength.Text);
                 if (radio_WriteUCode119ID.Checked)
                 {
                     if (WriteLen > 0)
@@ -522,9 +523,8 @@ namespace RenvoZo
             m2 = DateTime.Now.Minute;
             m3 = DateTime.Now.Second;
             m4 = DateTime.Now.Millisecond;
-            // Milliseconds are padded to only 2 digits, so 5 ms becomes "05" while 123 ms stays
-            // "123", and the field width varies.
-            MyTimeNow = m1.ToString().PadLeft(2, '0') + ":" + m2.ToString().PadLeft(2, '0') + ":" + m3.ToString().PadLeft(2, '0') + ":" + m4.ToString().PadLeft(2, '0');
+            // Milliseconds are padded to 3 digits, so 5 ms becomes "005" and the field width is fixed.
+            MyTimeNow = m1.ToString().PadLeft(2, '0') + ":" + m2.ToString().PadLeft(2, '0') + ":" + m3.ToString().PadLeft(2, '0') + ":" + m4.ToString().PadLeft(3, '0');
             return MyTimeNow;
         }
 
@@ -552,12 +552,14 @@ namespace RenvoZo
             CmdStopTime = 0;
             CmdStartTime = 0;
             RspCount = 0;
-            // SET FIXED TIMEOUT FOR DEBUGGING
-            // ISSUE BECAUSE SOMETIMES TIMEOUT SET BY READER NOT WORKING...
-            brdr[RdrIndex].DefaultResponseTimeout = 180000;  // 05-27-08 Use fixed timeout
 
+            // A slot whose reader failed to open has no usable reader object, so it is touched
+            // only when its status is 0.
             if (MyReader.ReaderStatusList[RdrIndex] == 0)
             {
+                // SET FIXED TIMEOUT FOR DEBUGGING
+                // ISSUE BECAUSE SOMETIMES TIMEOUT SET BY READER NOT WORKING...
+                brdr[RdrIndex].DefaultResponseTimeout = 180000;  // 05-27-08 Use fixed timeout
 
                 CmdStartTime = DateTime.Now.Ticks;
                 try
@@ -570,10 +572,9 @@ namespace RenvoZo
                     string tmpMessageBody = "TransmittCommand(): BasicReaderException Alert.  CMD: " + MyReader.CurrentCMD  + ". " + TimeOut.ToString();
                     EmailAlert(tmpSubject, tmpMessageBody);
                     MessageBox.Show(tmpMessageBody);
-                    // This decrements FailedReaderCount on a failure. RunReaders stops only when
-                    // FailedReaderCount >= OpenReaderCount, so that check depends on the sign
-                    // convention used here.
-                    MyReader.FailedReaderCount--;
+                    // Each failure counts up, so RunReaders stops once FailedReaderCount >=
+                    // OpenReaderCount, that is when every open reader has failed.
+                    MyReader.FailedReaderCount++;
                     MyReader.ReaderStatusList[RdrIndex] = -1;
                     // Setting status to -1 makes every later TransmitCommand on this reader a
                     // no-op until it is reopened.
@@ -689,11 +690,13 @@ namespace RenvoZo
                 MyReader.CurrentReaderName = MyReader.ReaderList[RdrIndex,2] + " " + RdrIndex.ToString();
 
                 // RUN COMMANDS
-                Result = SendCommandList(tmpStart, tmpStop);
+                if (SendCommandList(tmpStart, tmpStop) != 0)
+                {
+                    Result = -1;
+                }
 
 			}
-			// Only the last reader's result is returned; a failure on an earlier reader is
-			// overwritten by later ones.
+			// A failure on any reader in the range is returned, even if later readers succeed.
 			return Result;
 		}
 		
@@ -980,16 +983,16 @@ namespace RenvoZo
                     myFiles.fsTime[FileIndex].Close();
                 }
 
-                // The event log is closed only while its checkbox is checked. If the box was
-                // cleared after logging started, that file stays open.
-                if (chk_SC_LogEvents.Checked)
+                // The event log is closed whether or not its checkbox is still checked, and both
+                // references are cleared, as CreateEventLogFile does, so a closed log is never
+                // flushed again.
+                if (myFiles.wEventLog[FileIndex] != null)
                 {
-                    if (myFiles.wEventLog[FileIndex] != null)
-                    {
-                        myFiles.wEventLog[FileIndex].Flush();
-                        myFiles.wEventLog[FileIndex].Close();
-                        myFiles.fsEventLog[FileIndex].Close();
-                    }
+                    myFiles.wEventLog[FileIndex].Flush();
+                    myFiles.wEventLog[FileIndex].Close();
+                    myFiles.wEventLog[FileIndex] = null;
+                    myFiles.fsEventLog[FileIndex].Close();
+                    myFiles.fsEventLog[FileIndex] = null;
                 }
             }
         }

@@ -75,6 +75,24 @@ namespace RenvoZo.Tests
             }
         }
 
+        // A failed command leaves the reader at status -1 while its connection is still up;
+        // closing must end that connection too.
+        [Fact]
+        public void ClosingEndsTheConnectionOfAReaderWhoseCommandFailed()
+        {
+            FormHarness.ClearSavedFiles();
+            using (StartReader())
+            using (var ui = new FormHarness())
+            {
+                ui.Type("txt_ReaderIPAddr", "127.0.0.1");
+                ui.Click("button1");
+                ((RFIDReader)ui.Field("MyReader")).ReaderStatusList[1] = -1;
+
+                ui.Click("button2");
+                Assert.False(((Intermec.DataCollection.RFID.BRIReader[])ui.Field("brdr"))[1].IsConnected);
+            }
+        }
+
         [Fact]
         public void OpeningWithNoReaderThereReportsTheFailure()
         {

@@ -53,6 +53,42 @@ namespace RenvoZo.Tests
             }
         }
 
+        // Once the only open reader has failed a command, RunReaders refuses the next run, so the
+        // scan reports the failure instead of starting on a dead reader.
+        [Fact]
+        public void AScanDoesNotStartAfterTheOnlyReaderFailedACommand()
+        {
+            var reader = StartReader();
+            using (var ui = OpenReader())
+            {
+                reader.Stop();
+                ui.Type("comboBox8", "VERSION");
+                ui.Click("button4");
+                ui.Tab(2);
+                ui.Click("button5");
+                Assert.Contains("Failed to set attributes!", ui.Lines("listBox3"));
+                Assert.False(((RFIDReader)ui.Field("MyReader")).ScanTagRunningState);
+            }
+        }
+
+        // A typed write command in command mode needs no field length when random data is off.
+        [Fact]
+        public void ATypedWriteCommandRunsWithAnEmptyFieldLength()
+        {
+            using (StartReader())
+            using (var ui = OpenReader())
+            {
+                ui.Get<RadioButton>("radio_CMD").Checked = true;
+                ui.Type("textBox39", "W HEX(3:0,2)=H1234");
+                ui.Type("txt_FieldLength", "");
+                ui.Tab(2);
+                ui.Click("button5");
+                Assert.True(ui.WaitFor(() => int.Parse(ui.Get<ListView>("listView6").Items[0].SubItems[1].Text) >= 3), ui.Lines("listBox3"));
+                ui.Click("button6");
+                Assert.Empty(ui.Messages);
+            }
+        }
+
         [Fact]
         public void AScriptRunsItsPreMainAndPostCommandsAndAGpioEventCommand()
         {

@@ -47,10 +47,7 @@ namespace RenvoZo
             myFiles.fsScanTag_AllTagData = Open_FileStream(strFile, FileMode.Append);
             if (myFiles.fsScanTag_AllTagData == null)
             {
-                // When the file stream cannot be opened this returns true, not false, so
-                // OpenLogFile goes on without the all-tag log; a writer failure below returns
-                // false and stops it.
-                return (true);
+                return (false);
 
             }
 
@@ -1030,7 +1027,8 @@ namespace RenvoZo
                 // After a successful write, NewTagID is predicted from the written data. It is the
                 // full written value when its length matches the current EPC. Otherwise, except
                 // when writing the EPC field, the written data replaces the start of the old ID.
-                // Example: written AB over old ID 1234 gives AB34.
+                // Example: written AB over old ID 1234 gives AB34; data longer than the old ID
+                // replaces all of it.
                 if ((MyReader.WriteData.Length) == MyReader.FieldData[mySF.iEPCIDINDEX].Length)
                 {
                     NewTagID = MyReader.WriteData;
@@ -1041,8 +1039,7 @@ namespace RenvoZo
                 }
                 else
                 {
-                    // Substring throws when WriteData is longer than the current ID.
-                    NewTagID = MyReader.WriteData + MyReader.FieldData[mySF.iEPCIDINDEX].Substring(MyReader.WriteData.Length).Trim();
+                    NewTagID = MyReader.WriteData + MyReader.FieldData[mySF.iEPCIDINDEX].Substring(Math.Min(MyReader.WriteData.Length, MyReader.FieldData[mySF.iEPCIDINDEX].Length)).Trim();
                 }
             }
 

@@ -242,7 +242,7 @@ namespace RenvoZo
 				// count, so log lines with and without it have different column layouts.
 				if (sCurrentGPIOEVTMSG != null)
 				{
-					TempLogString = TestCount + "," + MyReader.ReaderList[MyReader.TagIDRdrList[RdrIndex],2] + "," + MyReader.TagIDList[tTagIndex] + "," +
+					TempLogString = TestCount + "," + MyReader.ReaderList[MyReader.TagIDRdrList[tTagIndex],2] + "," + MyReader.TagIDList[tTagIndex] + "," +
 						MyReader.TagIDCountList[tTagIndex] + "," + sCurrentGPIOEVTMSG + "," +
 						MyReader.TagDateStampList[tTagIndex,0] + "," +
 						MyReader.TagDateStampList[tTagIndex,1] + "," +
@@ -252,7 +252,7 @@ namespace RenvoZo
 
 				else
 				{
-					TempLogString = TestCount + "," + MyReader.ReaderList[MyReader.TagIDRdrList[RdrIndex],2] + "," + MyReader.TagIDList[tTagIndex] + "," +
+					TempLogString = TestCount + "," + MyReader.ReaderList[MyReader.TagIDRdrList[tTagIndex],2] + "," + MyReader.TagIDList[tTagIndex] + "," +
 						MyReader.TagIDCountList[tTagIndex] + "," +
 						MyReader.TagDateStampList[tTagIndex,0] + "," +
 						MyReader.TagDateStampList[tTagIndex,1] + "," +
@@ -490,6 +490,7 @@ namespace RenvoZo
 					PrevAngleCount[tTagIndex]++;	
 				}
 				
+				listView2.Items[tTagIndex-1].SubItems.Add(MyReader.TagIDList[tTagIndex].ToString());
 				listView2.Items[tTagIndex-1].SubItems.Add(MyReader.TagIDCountList[tTagIndex].ToString());
 				
 				if (mySF.iANTENNAINDEX>0) 
@@ -630,8 +631,7 @@ namespace RenvoZo
 				if (mySF.iANTENNAINDEX>0) 
 				{
 					// The fixed columns are 0 to 2 and ++k starts the optional ones at 3, in the
-					// same order as the new-tag branch. In the angle view a new tag has no id
-					// column, so positions here differ from what that branch adds.
+					// same order as the new-tag branch.
 					listView2.Items[tTagIndex-1].SubItems[++k].Text = MyReader.TagANTList[tTagIndex];
 				}
 

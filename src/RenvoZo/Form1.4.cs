@@ -125,10 +125,11 @@ namespace RenvoZo
 						{
 							int MinAngleValue = 0;
 							int iMinATG = 1;
-							// The minimum starts from tag 1's delta whatever tag 1's read count
-							// is. For example, with deltas {1:5, 2:9, 3:7}, and tags 2 and 3 each
-							// read twice, the report is "MinAng=5 Tag=<tag 1>".
-							MinAngleValue = CurrentAngleDelta[1];
+							// The minimum starts above any delta (0 to 359), so the first tag
+							// read more than once sets it. For example, with deltas {1:5, 2:9,
+							// 3:7}, and tags 2 and 3 each read twice, the report is "MinAng=7
+							// Tag=<tag 3>".
+							MinAngleValue = int.MaxValue;
 							for (int x = 1; x <= MyReader.TagCount; x++) 
 							{
 								if (MyReader.TagIDCountList[x] > 1) 
@@ -727,8 +728,8 @@ namespace RenvoZo
 
         /// <summary>
         /// Returns -1 after showing a message, marking the field red and switching to tab 1.
-        /// Otherwise it returns 0. Empty fields are written back as "0". Non-numeric text makes
-        /// Convert.ToInt64 throw.
+        /// Otherwise it returns 0. Empty fields are written back as "0". Non-numeric text is
+        /// marked invalid in the same way.
         /// </summary>
         public int VerifyReadOrWriteSettings()
         {
@@ -743,7 +744,13 @@ namespace RenvoZo
             } // end if
             else
             {
-                MyReader.WRStartAddress = System.Convert.ToInt64(txt_FieldStartAddr.Text.Trim().ToString());
+                if (!long.TryParse(txt_FieldStartAddr.Text.Trim(), out MyReader.WRStartAddress))
+                {
+                    System.Windows.Forms.MessageBox.Show("Start address is invalid!");
+                    txt_FieldStartAddr.BackColor = System.Drawing.Color.Red;
+                    tabControl1.SelectedIndex = 1;
+                    return -1;
+                } // end if
                 // Odd start addresses are rejected only for EPC field and EPC ID writes. Other
                 // modes accept them.
                 if ((MyReader.WRStartAddress % 2) != 0)
@@ -777,7 +784,13 @@ namespace RenvoZo
             } // end if
             else
             {
-                MyReader.WRLength = System.Convert.ToInt64(txt_FieldLength.Text.Trim().ToString());
+                if (!long.TryParse(txt_FieldLength.Text.Trim(), out MyReader.WRLength))
+                {
+                    System.Windows.Forms.MessageBox.Show("Length is invalid!");
+                    txt_FieldLength.BackColor = System.Drawing.Color.Red;
+                    tabControl1.SelectedIndex = 1;
+                    return -1;
+                } // end if
                 if ((MyReader.WRLength % 2) != 0)
                 {
                     if (radio_WriteEPCField.Checked == true || radio_WriteEPCID.Checked == true)

@@ -144,6 +144,12 @@ namespace RenvoZo
                 this.listBox3.Items.Add((object)"Stopped");
                 this.tabPage3.BackColor = this.BC;
             }
+            this.MyReader.ScriptModeRunningState = false;
+            this.MyReader.ScanTagRunningState = false;
+            this.chk_SM_LogOn.Enabled = true;
+            this.chk_SM_LogAll.Enabled = true;
+            this.bTagsPerSecondTest = false;
+            this.SetButtonStates(-1, 1, -1, -1, 1, 0, -1, -1, 1, 0, 1, -1, -1, -1, -1, -1, -1, 1, 1, -1, 1, 1);
             if (this.chk_Hidden_VerifyList.Checked)
             {
                 int num1 = Convert.ToInt16(this.txt_Hidden_TotalTags.Text);
@@ -171,7 +177,7 @@ namespace RenvoZo
                     {
                         ++num;
                         s1 = reader.ReadLine();
-                        strArray1 = s1.Split(charArray);
+                        strArray1 = (s1 + ",,,").Split(charArray);
                         strArray2[num, 0] = strArray1[0];
                         strArray2[num, 1] = strArray1[1];
                         strArray2[num, 2] = strArray1[2];
@@ -201,6 +207,8 @@ namespace RenvoZo
                 catch (Exception ex)
                 {
                     MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
+                    streamWriter2.Close();
+                    fileStream1.Close();
                     return;
                 }
                 StreamWriter streamWriter4 = new StreamWriter((Stream)fileStream2);
@@ -249,15 +257,15 @@ namespace RenvoZo
                                 break;
                             }
                         }
-                        if (!flag1 && !flag2 && (this.chk_UseFilters.Checked && strArray2[index, 2].Equals("C") || !this.chk_UseFilters.Checked))
+                        if (!flag1 && (this.chk_UseFilters.Checked && "C".Equals(strArray2[index, 2]) || !this.chk_UseFilters.Checked))
                         {
                             ++num3;
-                            if (strArray2[index, 2].Equals("I"))
+                            if ("I".Equals(strArray2[index, 2]))
                             {
                                 ++num4;
                                 str6 = str6 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
                             }
-                            if (strArray2[index, 2].Equals("C"))
+                            if ("C".Equals(strArray2[index, 2]))
                             {
                                 ++num5;
                                 str7 = str7 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
@@ -266,10 +274,6 @@ namespace RenvoZo
                             streamWriter4.Flush();
                         }
                     }
-                    streamWriter2.Close();
-                    fileStream1.Close();
-                    streamWriter4.Close();
-                    fileStream2.Close();
                     if (this.chk_Hidden_Singles.Checked)
                     {
                         if (this.chk_Hidden_CaseLevelOnly.Checked)
@@ -305,13 +309,11 @@ namespace RenvoZo
                     if (this.chk_Hidden_ShowMissedList.Checked)
                         MessageBox.Show(s3);
                 }
+                streamWriter2.Close();
+                fileStream1.Close();
+                streamWriter4.Close();
+                fileStream2.Close();
             }
-            this.MyReader.ScriptModeRunningState = false;
-            this.MyReader.ScanTagRunningState = false;
-            this.chk_SM_LogOn.Enabled = true;
-            this.chk_SM_LogAll.Enabled = true;
-            this.bTagsPerSecondTest = false;
-            this.SetButtonStates(-1, 1, -1, -1, 1, 0, -1, -1, 1, 0, 1, -1, -1, -1, -1, -1, -1, 1, 1, -1, 1, 1);
         }
 
         private string CreateWriteString(long tLen)
@@ -391,7 +393,7 @@ namespace RenvoZo
             }
             else
             {
-                string line = reader.ReadLine().ToString();
+                string line = reader.ReadLine() ?? "";
                 int startIndex = line.IndexOf("=") + 1;
                 string Right = line.Substring(startIndex);
                 if (line.StartsWith("TCPIP"))
@@ -424,7 +426,7 @@ namespace RenvoZo
             }
             else
             {
-                string upper = reader.ReadLine().ToString().ToUpper();
+                string upper = (reader.ReadLine() ?? "").ToUpper();
                 try
                 {
                     if (upper.StartsWith("TOOLTIPHELP"))

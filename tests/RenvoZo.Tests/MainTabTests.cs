@@ -29,6 +29,15 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void TheWindowOpensWithAnEmptySavedAddressFile()
+        {
+            FormHarness.ClearSavedFiles();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Application.StartupPath, "IPAddress.txt"), "");
+            using (var ui = new FormHarness())
+                Assert.Equal("", ui.Get<TextBox>("txt_ReaderIPAddr").Text);
+        }
+
+        [Fact]
         public void AReaderIsAddedOnceAndTheListIsCleared()
         {
             FormHarness.ClearSavedFiles();

@@ -120,6 +120,92 @@ namespace RenvoZo.Tests
             }
         }
 
+        // With all-tag logging on, each line names the reader that read its tag.
+        [Fact]
+        public void TheAllTagLogNamesTheReaderOfEachTag()
+        {
+            string log = Path.Combine(Application.StartupPath, "Scan Tags Log Files", "ScanTag_AllTagData.csv");
+            File.Delete(log);
+            using (var ui = new FormHarness())
+            {
+                var reader = (RFIDReader)ui.Field("MyReader");
+                reader.ReaderList[1, 2] = "R1";
+                reader.ReaderList[2, 2] = "R2";
+                reader.CurrentCMD = "READ";
+                ui.Tab(2);
+                ui.Get<CheckBox>("chk_SM_LogOn").Checked = true;
+                ui.Get<CheckBox>("chk_SM_LogAll").Checked = true;
+                ui.SetField("RdrIndex", 2);
+                ui.Call("ProcessTagData", "H0001");
+                ui.SetField("RdrIndex", 1);
+                ui.Call("ProcessTagData", "H0002");
+                Assert.Contains(",R1,0002,", File.ReadAllText(log));
+            }
+        }
+
+        // After WROK the new tag ID is the written data over the start of the old one; data longer
+        // than the old ID replaces all of it.
+        [Fact]
+        public void AWriteLongerThanTheTagIdGivesTheWrittenDataAsTheNewId()
+        {
+            using (var ui = new FormHarness())
+            {
+                var reader = (RFIDReader)ui.Field("MyReader");
+                ui.Tab(2);
+                ui.Get<RadioButton>("radio_WriteEPCID").Checked = true;
+                ui.Call("ScanTagSettings");
+                reader.CurrentCMD = "WRITE EPCID=H0123456789";
+                reader.WriteData = "0123456789";
+                ui.SetField("RdrIndex", 1);
+                ui.Call("ProcessTagData", "H3008 WROK");
+                Assert.Equal("0123456789", reader.TagIDList[1]);
+            }
+        }
+
+        // A start address that is not a number stops the start and marks the field.
+        [Fact]
+        public void ANonNumericStartAddressIsMarkedInvalid()
+        {
+            using (StartReader())
+            using (var ui = OpenReader())
+            {
+                ui.Get<RadioButton>("radio_ReadEPCField").Checked = true;
+                ui.Type("txt_FieldStartAddr", "4x");
+                ui.Tab(2);
+                ui.Click("button5");
+                Assert.Equal(System.Drawing.Color.Red, ui.Get<TextBox>("txt_FieldStartAddr").BackColor);
+                Assert.Equal(1, ui.Get<TabControl>("tabControl1").SelectedIndex);
+                Assert.Equal(new[] { "Start address is invalid!" }, ui.Messages);
+            }
+        }
+
+        // At stop with the hidden verify list on, each tag of InventoryList<N>.csv that was not read
+        // goes to MissedTagsList.csv (only when some tag was read), and both list files are closed.
+        [Theory]
+        [InlineData("1,B1,C,D1\r\n2,B2,C,D2\r\n", new string[0], "")]
+        [InlineData("1,B1,C,D1\r\n2,B2,C,D2\r\n\r\n", new[] { "H0100" }, "2,Box: B2,Type: C,Description: D2,")]
+        [InlineData("1,B1,C,D1\r\n", new[] { "H0100" }, "2,Box: ,Type: ,Description: ,")]
+        [InlineData("1,B1,C,D1\r\n2,B2,C,D2\r\n", new[] { "H0100", "HZZ00" }, "2,Box: B2,Type: C,Description: D2,")]
+        public void TheVerifyListAtStopReportsTheMissedTagsAndClosesItsFiles(string inventory, string[] tags, string missed)
+        {
+            File.WriteAllText("InventoryList2.csv", inventory);
+            File.Delete("MissedTagsList.csv");
+            using (var ui = new FormHarness())
+            {
+                ((RFIDReader)ui.Field("MyReader")).CurrentCMD = "READ";
+                ui.Tab(2);
+                ui.Type("txt_SM_LogComments", "");
+                ui.Get<CheckBox>("chk_Hidden_VerifyList").Checked = true;
+                ui.Type("txt_Hidden_TotalTags", "2");
+                ui.SetField("RdrIndex", 1);
+                foreach (string tag in tags)
+                    ui.Call("ProcessTagData", tag);
+                ui.Call("StopReadingCycle");
+                using (var file = new FileStream("MissedTagsList.csv", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.Equal(("new test" + System.Environment.NewLine + missed).Trim(), new StreamReader(file).ReadToEnd().Trim());
+            }
+        }
+
         [Fact]
         public void AnErrReplyDuringAScanMailsAnAlert()
         {
@@ -214,6 +300,23 @@ namespace RenvoZo.Tests
                 Assert.True(ui.Get<RadioButton>("radio_Report_NO").Checked);
                 ui.Get<ComboBox>("combo_SelectReaderType").SelectedIndex = 0;
                 Assert.True(ui.Get<RadioButton>("radio_Report_Event").Checked);
+            }
+        }
+
+        // In script mode with an angle field, a tag's row keeps its id column, so a second read of
+        // the tag updates its count column.
+        [Fact]
+        public void AScriptAngleReadOfAKnownTagUpdatesItsRow()
+        {
+            using (var ui = new FormHarness())
+            {
+                ui.Tab(4);
+                ui.Call("BuildFieldNameList", "READ ANGLE");
+                ui.SetField("RdrIndex", 1);
+                ui.Call("ProcessTagData", "H3008 10");
+                ui.Call("ProcessTagData", "H3008 20");
+                var row = ui.Get<ListView>("listView2").Items[0];
+                Assert.Equal(new object[] { 4, "2" }, new object[] { row.SubItems.Count, row.SubItems[2].Text });
             }
         }
 

@@ -58,7 +58,7 @@ namespace RenvoZo
                     {
                         radio_Report_Event.Checked = true;
                     }
-                    if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE
+                    else if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE
                     {
                         radio_Report_Event.Checked = true;
                     }
@@ -86,7 +86,7 @@ namespace RenvoZo
                     {
                         radio_Report_Event.Checked = true;
                     }
-                    if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE  
+                    else if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE  
                     {
                         radio_Report_Event.Checked = true;
                     }
@@ -132,7 +132,7 @@ namespace RenvoZo
                     {
                         radio_Report_Event.Checked = true;
                     }
-                    if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE
+                    else if (combo_SelectReaderType.SelectedIndex == 5)  //NETBRIDGE
                     {
                         radio_Report_Event.Checked = true;
                     }
@@ -761,9 +761,9 @@ namespace RenvoZo
             btn_TagComm_Clear.Enabled = false;
 
             groupBox18.BackColor = System.Drawing.Color.Yellow;
-            // The start index box must hold an integer, because Convert.ToInt64 throws on any
-            // other text.
-            iTagIndex = Convert.ToInt64(txt_StartIndex_TagCommission.Text);
+            // Text that is not an integer gives -1 here; CheckTagCommissionTagIndexValue below
+            // then rejects it with a message and the buttons are enabled again.
+            iTagIndex = ToInt64FromString(txt_StartIndex_TagCommission.Text);
 
 
             //Check if we are exceeding the maximum tag index values
@@ -806,7 +806,7 @@ namespace RenvoZo
                     listView11.Items[TagCommissionListView11Index - 1].EnsureVisible();
                 }
 
-                label70.Text = "Next Tag Index = " + (TagComissionArrayIndex + 1);
+                label70.Text = "Next Tag Index = " + iTagIndex;
                 bTagCommission = false;
                 return;
             }
@@ -868,14 +868,29 @@ namespace RenvoZo
             string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
             byte[] buffer = Encoding.ASCII.GetBytes(data);
             int timeout = 1000;
-            PingReply reply = pinger.Send(txt_ReaderIPAddr.Text.Trim(), timeout, buffer, options);
+            PingReply reply = null;
+            try
+            {
+                reply = pinger.Send(txt_ReaderIPAddr.Text.Trim(), timeout, buffer, options);
+            }
+            catch (Exception ex)
+            {
+                // An empty or unresolvable address throws instead of giving a reply.
+                listBox1.Items.Add("Ping Failed");
+                listBox1.Items.Add("Error: " + ex.Message);
+                return;
+            }
             if (reply.Status == IPStatus.Success)
             {
                 listBox1.Items.Add("Ping succeeded!");
                 listBox1.Items.Add("Address: " + reply.Address.ToString());
                 listBox1.Items.Add("RoundTrip time: " + reply.RoundtripTime);
-                // Ttl comes from the reply options and is shown only on success.
-                listBox1.Items.Add("Time to live:  " + reply.Options.Ttl);
+                // Ttl comes from the reply options and is shown only on success; an IPv6 reply
+                // has no options.
+                if (reply.Options != null)
+                {
+                    listBox1.Items.Add("Time to live:  " + reply.Options.Ttl);
+                }
             }
             else
             {
@@ -1050,6 +1065,8 @@ namespace RenvoZo
             fsWriteBad = Open_FileStream(szFile, FileMode.Append);
             if (!(fsWriteBad != null))
             {
+                sw.Close();
+                fsWriteTag.Close();
                 MessageBox.Show("File Open Error (1): " + szFile);
                 this.btn_TagIndexGetList.Enabled = true;
                 return;
@@ -1058,6 +1075,8 @@ namespace RenvoZo
             if (!(swb != null))
             {
                 fsWriteBad.Close();
+                sw.Close();
+                fsWriteTag.Close();
                 MessageBox.Show("File Open Error (2): " + szFile);
                 this.btn_TagIndexGetList.Enabled = true;
                 return;

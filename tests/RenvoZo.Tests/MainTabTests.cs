@@ -58,6 +58,18 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void PingOfAnUnknownHostReportsTheFailure()
+        {
+            FormHarness.ClearSavedFiles();
+            using (var ui = new FormHarness())
+            {
+                ui.Type("txt_ReaderIPAddr", "nosuchhost.invalid");
+                ui.Click("button24");
+                Assert.Contains("Ping Failed", ui.Lines("listBox1"));
+            }
+        }
+
+        [Fact]
         public void OpeningAReaderShowsItsFirmwareAndClosingEndsIt()
         {
             FormHarness.ClearSavedFiles();

@@ -217,6 +217,26 @@ namespace RenvoZo.Tests
             }
         }
 
+        // Starting a scan applies the use case again; a BULLSEYE reader keeps event reporting.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(3)]
+        public void SimpleSettingsKeepEventReportingForABullseyeWhenAScanStarts(int useCase)
+        {
+            using (StartReader())
+            using (var ui = OpenReader())
+            {
+                ui.Get<CheckBox>("chk_UseSimpleSettings").Checked = true;
+                ui.Get<ComboBox>("combo_UseCases").SelectedIndex = useCase;
+                ui.Get<ComboBox>("combo_SelectReaderType").SelectedIndex = 0;
+                ui.Tab(2);
+                ui.Click("button5");
+                ui.Click("button6");
+                Assert.True(ui.Get<RadioButton>("radio_Report_Event").Checked);
+            }
+        }
+
         // BuildFieldNameList takes the field positions from the names after the verb, and
         // ExtractFieldData splits a tag line on its spaces into those positions.
         [Fact]

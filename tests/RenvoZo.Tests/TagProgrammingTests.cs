@@ -42,6 +42,21 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void CommissionWithNoStartIndexAsksForOneAndKeepsTheButtonsEnabled()
+        {
+            using (Reader(tag1))
+            using (var ui = Open(3))
+            {
+                ui.Type("txt_Header_TagCommission", "AB12");
+                ui.Type("txt_StartIndex_TagCommission", "");
+                ui.Click("btn_TagComm_Write");
+                Assert.Equal(new[] { "You must enter a starting index value to be incremented!" }, ui.Messages);
+                Assert.True(ui.Get<Button>("btn_TagComm_Write").Enabled);
+                Assert.Equal("300833B2DDD9014000000001", tag1.Epc);
+            }
+        }
+
+        [Fact]
         public void TheCommissionedEpcIsTheHeaderThenTheIndexInDecimalDigitsOrInBinary()
         {
             using (Reader(tag1, tag2))

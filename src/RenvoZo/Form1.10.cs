@@ -780,10 +780,10 @@ namespace RenvoZo
                 else
                 {
                     // AsciiText
-                    sProgramEPC = "W STR" + sBankOffSet + "\"";                     
-                    // The text is put inside double quotes with no escaping, so a quote typed in
-                    // the box ends the string early.
-                    sProgramEPC = sProgramEPC + richTextBox1.Text + "\"";
+                    // The text is sent as the hex of its ASCII bytes, so a double quote typed in
+                    // the box cannot end the command's string early.
+                    sProgramEPC = "W HEX" + sBankOffSet + "H";                     
+                    sProgramEPC = sProgramEPC + BitConverter.ToString(System.Text.Encoding.ASCII.GetBytes(richTextBox1.Text)).Replace("-", "");
                 }
             }
             else
@@ -879,6 +879,11 @@ namespace RenvoZo
                 // index is advanced.
                 if (txt_StartIndexValue.Text == "")
                 {
+                    if (RspMsgList[i].IndexOf("WROK") >= 0)
+                    {
+                        iVerified++;
+                    }
+
                     if (RspMsgList[i].StartsWith("H"))
                     {
                         PostMsgLV4(RspMsgList[i] + " -> " + richTextBox1.Text);
@@ -1131,36 +1136,53 @@ namespace RenvoZo
 
                 FileStream file = Open_FileStream(sFileName, FileMode.Open);
                 StreamReader reader = new StreamReader(file);
-                while (!reader.EndOfStream)
+                try
                 {
-                    str = reader.ReadLine();
-                    // iCount is raised before storing, so the arrays are filled from index 1 and
-                    // index 0 stays unused. The arrays hold 100 entries, so a file of 100 or more
-                    // lines overflows them.
-                    iCount++;
-                    
-                    //---Parse string line
-                    sArray1 = ParseStringMsgDelComma(str);
-
-                    if (sArray1[0].Equals("PREFIX"))
-                    {   //---First "PREFIX" Starts at index 1
-                        // iFistPrefix keeps the file line number of the first PREFIX row. Rows
-                        // before it are whole model entries and rows from it onward are prefix
-                        // entries, so the file must list every model row before any PREFIX row.
-                        if (iFistPrefix == 0)
+                    while (!reader.EndOfStream)
+                    {
+                        str = reader.ReadLine();
+                        // iCount is raised before storing, so the arrays are filled from index 1 and
+                        // index 0 stays unused. The arrays double when they are full, so a file of
+                        // any length fits.
+                        iCount++;
+                        if (iCount == sArray2.Length)
                         {
-                            iFistPrefix = iCount;
+                            Array.Resize(ref sArray2, iCount * 2);
+                            Array.Resize(ref sArray3, iCount * 2);
+                            Array.Resize(ref sArray4, iCount * 2);
                         }
-                    }                   
+                    
+                        //---Parse string line
+                        sArray1 = ParseStringMsgDelComma(str);
 
-                    // Each line must split into at least three comma fields (name, TID or prefix,
-                    // description). A shorter line throws here.
-                    sArray2[iCount] = sArray1[0];
-                    sArray3[iCount] = sArray1[1];
-                    sArray4[iCount] = sArray1[2]; 
+                        if (sArray1[0].Equals("PREFIX"))
+                        {   //---First "PREFIX" Starts at index 1
+                            // iFistPrefix keeps the file line number of the first PREFIX row. Rows
+                            // before it are whole model entries and rows from it onward are prefix
+                            // entries, so the file must list every model row before any PREFIX row.
+                            if (iFistPrefix == 0)
+                            {
+                                iFistPrefix = iCount;
+                            }
+                        }                   
+
+                        // Each line must split into at least three comma fields (name, TID or prefix,
+                        // description). A shorter line throws here.
+                        sArray2[iCount] = sArray1[0];
+                        sArray3[iCount] = sArray1[1];
+                        sArray4[iCount] = sArray1[2]; 
+                    }
                 }
-                reader.Close();
-                file.Close();
+                finally
+                {
+                    reader.Close();
+                    file.Close();
+                }
+                // With no PREFIX row every row is a model row.
+                if (iFistPrefix == 0)
+                {
+                    iFistPrefix = iCount + 1;
+                }
 
                 if (iCount > 0)
                 {
@@ -1219,11 +1241,9 @@ namespace RenvoZo
                 listBox4.Items.Add("->"+sTID);
                 sInfo = "TID not found in DB:" + "\r\n" + sTID;
                 MessageBox.Show(sInfo);                
-
-                // When nothing matched, res is set to false. On a match res is never set to true,
-                // so the caller gets the same return value either way.
-                res = bFound;
             }
+            // res is true when a model or prefix row matched, and false otherwise.
+            res = bFound;
           
             // Selecting the last item scrolls the list to the newest result. On an empty list this
             // sets -1, which clears the selection.

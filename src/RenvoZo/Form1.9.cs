@@ -45,7 +45,8 @@ namespace RenvoZo
                 inStr = mStreamReader.ReadLine().ToString().Trim().ToUpper();
                 i++;
                 // i is incremented before each store, so lines occupy slots 1 upward and slot 0
-                // stays empty. With 1000 slots, at most 999 lines fit.
+                // stays empty. The array doubles when it is full, so a list of any length fits.
+                if (i == TestData.Length) { Array.Resize(ref TestData, TestData.Length * 2); }
                 TestData[i] = inStr;
                 listBox13.Items.Add(TestData[i]);
                 label74.Text = "Number of Tags loaded = " + i;
@@ -248,8 +249,9 @@ namespace RenvoZo
         {
             int i = 0, j = 0;
 
-            // bIgnoreMe is used to protect from unwanetd calls when the list box 5 is modifyed programatically
-            if (bIgnoreMe) { return; }
+            // bIgnoreMe is used to protect from unwanetd calls when the list box 5 is modifyed programatically.
+            // Clearing the list leaves no selection (-1) and row 0 is the header, so neither is a reader to remove.
+            if (bIgnoreMe || listBox5.SelectedIndex < 1) { return; }
 
             DialogResult r = MessageBox.Show("Do you really want to remove this reader from the list?", "Delete Reader", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (r == System.Windows.Forms.DialogResult.Yes)
@@ -925,7 +927,6 @@ namespace RenvoZo
                 Excel.Worksheet oSheet = (Excel.Worksheet)oXL.ActiveSheet;
 
                 oSheet.Visible = Excel.XlSheetVisibility.xlSheetVisible;
-                oSheet.Cells[1, 1] = 100;
                 Excel.Range oRng = oSheet.get_Range("C1", "C1").EntireColumn;
                 oRng.Select();
                 // A digits-only format on column C is meant to display long numeric values in

@@ -84,6 +84,20 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void ATagListOfAThousandLinesLoadsWhole()
+        {
+            using (Reader(tag1))
+            using (var ui = Open(3))
+            {
+                File.WriteAllLines(InFolder("TagIndexList.txt"), Enumerable.Range(1, 1000).Select(i => i.ToString("X24")));
+                ui.FileAnswer = InFolder("TagIndexList.txt");
+                ui.Click("btn_TagIndexGetList");
+                Assert.Equal(1000, ui.Get<ListBox>("listBox13").Items.Count);
+                Assert.True(ui.Get<Button>("btn_TagIndexGetList").Enabled);
+            }
+        }
+
+        [Fact]
         public void MemoryBankProgramAndReadInHexAndAsciiAndTheTagModelIsFound()
         {
             using (Reader(tag1))
@@ -106,6 +120,23 @@ namespace RenvoZo.Tests
 
                 ui.Click("btn_VerifyTagModel");
                 Assert.Equal("Tag TID found: \n->" + Tid1 + "\n->TAG MODEL 1 96-bit EPC and 512-bit user memory", ui.Lines("listBox4"));
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void TheTagModelIsFoundInATidFileOfManyModelRowsAndNoPrefixRow()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "RenvoZoTidInfo") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(folder + "TIDInfo.txt", Enumerable.Range(2, 149).Select(i => "TAG MODEL " + i + ",E2801105" + i.ToString("X16") + ",other")
+                .Concat(new[] { "TAG MODEL 1," + Tid1 + ",the one" }));
+            using (Reader(tag1))
+            using (var ui = Open(5))
+            {
+                ui.SetField("AppCurrentDir", folder);
+                ui.Click("btn_VerifyTagModel");
+                Assert.Equal("Tag TID found: \n->" + Tid1 + "\n->TAG MODEL 1 the one", ui.Lines("listBox4"));
                 Assert.Empty(ui.Messages);
             }
         }

@@ -36,11 +36,12 @@ namespace DeviceTreeFunctions
 
         /// <summary>
         /// This matches on Text while FindDevice matches on Name, and both equal the host name only
-        /// for nodes made by AddTreeNode.
+        /// for nodes made by AddTreeNode. The loop runs over a copy of the nodes, since each removal
+        /// changes the tree's own collection.
         /// </summary>
         public void RemoveTreeNode(string deviceHostName)
         {
-            foreach (TreeNode device in deviceTreeView.Nodes)
+            foreach (TreeNode device in new System.Collections.ArrayList(deviceTreeView.Nodes))
             {
                 if (device.Text == deviceHostName)
                 {

@@ -98,8 +98,9 @@ namespace RenvoZo
         public int RNDCMDCount = 0;
         
         /// <summary>
-        /// Resets rows 1 to 50 of every list and zeroes the section counters. Row 0 and rows above
-        /// 50 keep whatever they held. RNDCMDList column 3 is not reset.
+        /// Resets rows 1 to 50 of every list and zeroes the section counters and the STARTCYCLE and
+        /// STOPCYCLE marks. Row 0 and rows above 50 keep whatever they held. RNDCMDList column 3 is
+        /// not reset.
         /// </summary>
         public  void ClearSFVariables()
         {
@@ -134,6 +135,8 @@ namespace RenvoZo
             PostStopCycleCount = 0;
             EVTCount = 0;
             RNDCMDCount = 0;
+            StartIndex = 0;
+            StopIndex = 0;
         }
 
         /// <summary>

@@ -282,10 +282,9 @@ namespace RenvoZo
             MyObjects.listBox1.Items.Add((Script - TestIndex).ToString() + ". " + MyObjects.MyReader.CMD[1]);
             MyObjects.listBox1.SelectedIndex = MyObjects.listBox1.Items.Count - 1;
             MyObjects.listBox1.Refresh();
-            // The list shows "READ STOP", but "R STOP" is what gets sent. TransmitCommand only
-            // times commands that start with "READ STOP" or "WRITEGPIO", so this stop is not timed
-            // there, and the count goes up only once, in line 255.
-            TransmitCommand("R STOP", myBrdr);
+            // "READ STOP" is sent as the list shows it, so TransmitCommand times it. The count goes
+            // up only once, above.
+            TransmitCommand(MyObjects.MyReader.CMD[1], myBrdr);
 
             double dAvgReadStopTime = Convert.ToDouble(TestReadStopTimeSum / TestReadStopCount);
             MyObjects.label52.Text = "Read Stop Count = " + (TestReadStopCount).ToString(); 
@@ -348,9 +347,8 @@ namespace RenvoZo
             }
             if (sCMD.StartsWith("READ STOP"))
             {
-                TestReadStopCount++;
-                // A timing is written to the per-reader file only while a test is running and its
-                // files are open.
+                // MetroGPIOTestStopReadingTags has already counted this stop. A timing is written to
+                // the per-reader file only while a test is running and its files are open.
                 TestReadStopTimeSum += Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0);
 
                 if (!TestCompleted)

@@ -41,7 +41,8 @@ namespace RenvoZo
           string sTagtoWrite = null;
 
           // The input is expected as "...=" followed by 5 CAGE characters, 7 serial characters, 2
-          // digits, and then the year. Shorter input throws ArgumentOutOfRangeException.
+          // digits, and then the year. Shorter input throws ArgumentOutOfRangeException, and a
+          // character CompactData has no code for throws FormatException.
           int ifirstent = sATARawData.IndexOf("=");
 
           sCageCode = sATARawData.Substring(ifirstent = ifirstent+1, 5);
@@ -178,8 +179,10 @@ namespace RenvoZo
           try
           {
               // ConvertHexToDecimal answers -1 for a serial that is not hex: that serial stays text.
+              // A numeric serial (at most 9999999) packs at most 6 hex digits, while a text serial
+              // keeps all 7 characters, so a 7-character serial stays text even when it reads as hex.
               iTest = ConvertHexToDecimal(TagSerialNum);
-              if (iTest != -1) TagSerialNum = iTest.ToString();
+              if (iTest != -1 && TagSerialNum.Length < 7) TagSerialNum = iTest.ToString();
           }
           catch (FormatException)
           {
@@ -384,9 +387,11 @@ namespace RenvoZo
                   }
 
               }
+              // A character with no code (or I, O or - in a CAGE code) would shorten the field
+              // and shift every field after it, so the tag string is not built.
               if (flag == false)
               {
-                  break;
+                  throw new FormatException("Cannot compact '" + sMsgChar + "' in " + sMsg);
               }
 
               sCompactedMsg = sCompactedMsg + myBitCodes[j];

@@ -33,11 +33,11 @@ namespace RenvoZo
 		 	else
 		 		return false;
 		 		
-			// A null reply returns false. bUtilEnabled is set on any non-null reply, including
-			// "ERROR" or one holding ERR.
+			// A null reply returns false. bUtilEnabled is set only on a reply that counts as
+			// success below: it starts with OK and holds no ERR ("ERROR" included).
 			if (sResp != null)
 			{
-				if (sCMD.StartsWith("UTIL ENABLE"))
+				if (sCMD.StartsWith("UTIL ENABLE") && sResp.IndexOf("OK") == 0 && sResp.IndexOf("ERR") < 0)
 				{
 					bUtilEnabled = true;
 				}

@@ -77,6 +77,24 @@ namespace RenvoZo.Tests
             }
         }
 
+        [Fact]
+        public void DeviceTreeRemovesEveryNodeOfTheHost()
+        {
+            using (var treeView = new TreeView())
+            {
+                var h = treeView.Handle;
+                var tree = new DeviceTree(treeView);
+                tree.AddTreeNode("reader1");
+                treeView.Nodes.Add("reader1");
+                tree.AddTreeNode("reader2");
+
+                tree.RemoveTreeNode("reader1");
+
+                Assert.Equal("reader2", treeView.Nodes[0].Text);
+                Assert.Equal(1, treeView.Nodes.Count);
+            }
+        }
+
         // Runs the generated client against a stand-in reader on a free loopback port.
         private static void WithClient(Action<DeviceConfiguration> use)
         {

@@ -21,6 +21,22 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void UtilEnableThatFailsLeavesUtilDisabled()
+        {
+            WithReader(TwoTags(), reader =>
+            {
+                reader.Dispose();
+                using (var ui = new FormHarness())
+                {
+                    var util = new UTILClass();
+                    Assert.False(util.SendUtilCommand(reader, 1));
+                    Assert.False(util.bUtilEnabled);
+                    Assert.Single(ui.Messages);
+                }
+            });
+        }
+
+        [Fact]
         public void LogDumpWritesWhatTheReaderLoggedSinceLogStart()
         {
             WithReader(TwoTags(), reader =>
@@ -35,6 +51,21 @@ namespace RenvoZo.Tests
                 string dump = System.Text.Encoding.UTF8.GetString(file.ToArray());
                 Assert.Contains("CMD: READ ANT", dump);
                 Assert.Contains("RSP: H300833B2DDD9014000000002 2", dump);
+            });
+        }
+
+        [Fact]
+        public void GpioTestTimesEachReadStop()
+        {
+            WithReader(TwoTags(), reader =>
+            {
+                var test = new MyTestClass();
+                test.MetroGPIOTestStopReadingTags(reader);
+                test.MetroGPIOTestStopReadingTags(reader);
+
+                Assert.Equal(2, test.TestReadStopCount);
+                Assert.True(test.TestReadStopTimeSum > 0);
+                Assert.True(test.MaxReadStopTime > 0);
             });
         }
 

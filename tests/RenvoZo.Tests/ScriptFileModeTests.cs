@@ -19,5 +19,18 @@ namespace RenvoZo.Tests
             Assert.Equal(new[] { "BARRIER", "READ STOP" }, new[] { sf.EVTCMDList[1, 0], sf.EVTCMDList[1, 1] });
             Assert.Equal("ATTRIB ANTS", sf.PostCMDList[1, 0]);
         }
+
+        [Fact]
+        public void ASecondScriptWithoutCycleMarkersGoesToThePreList()
+        {
+            var sf = new ScriptFileMode { CMDCount = 3 };
+            sf.ParseScriptFile(new[] { null, "STARTCYCLE", "STOPCYCLE", "READ ANT" }, 0, 0, 0, 0);
+
+            sf.CMDCount = 1;
+            sf.ParseScriptFile(new[] { null, "ATTRIB ANTS=1" }, 0, 0, 0, 0);
+
+            Assert.Equal(new[] { 1, 0, 0 }, new[] { sf.PreStartCycleCount, sf.MainCMDCount, sf.PostStopCycleCount });
+            Assert.Equal("ATTRIB ANTS=1", sf.PreCMDList[1, 0]);
+        }
     }
 }

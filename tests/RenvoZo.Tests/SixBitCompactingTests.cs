@@ -25,6 +25,14 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void ASerialOfHexLettersComesBackAsText()
+        {
+            string write = codec.BuildATATagWriteString("ATA=1XY2ZABC1234031998");
+
+            Assert.Equal("1XY2Z-ABC1234-3-1998", codec.DecodeATATagCode(write.Substring("W EPCID=H".Length)));
+        }
+
+        [Fact]
         public void DecodeReportsATagThatIsNotHex()
         {
             Assert.Equal("INVALID HEX to DECIMAL CONVERSTION: ZZ", codec.DecodeATATagCode("ZZ0000000000000000000000"));

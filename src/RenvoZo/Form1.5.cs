@@ -215,7 +215,8 @@ namespace RenvoZo
                     else if (sLine.StartsWith("ATTRIB FIELDSTRENGTH"))
                     {
                         // Keeps only the first value of a comma list, from just after '=' up to
-                        // the first comma. For example, "ATTRIB FIELDSTRENGTH=30,30" gives "30".
+                        // the first comma. For example, "ATTRIB FIELDSTRENGTH=30,30" gives "30",
+                        // and a single value "ATTRIB FIELDSTRENGTH=30" gives "30" too.
                         Int32 E;
                         E = sLine.IndexOf(",");
                         if (E > 0)
@@ -224,7 +225,7 @@ namespace RenvoZo
                         }
                         else
                         {
-                            Param = sLine;
+                            Param = sLine.Substring(Ind);
                         }
                         txt_FieldStrength.Text = Param;
 
@@ -837,8 +838,8 @@ namespace RenvoZo
                     TagCommissionIDLine = TagCommissionTagIDStreamReader.ReadLine().ToString().Trim().ToUpper();
                     Items = ParseStringMsgDelSpace(TagCommissionIDLine);
                     // A line with fewer than three fields switches the loader to old-format
-                    // handling for the rest of the file. That line and every later line are copied
-                    // to TagCommissionIDListOLD.txt.
+                    // handling for the rest of the file. The entries read before it, that line and
+                    // every later line are copied to TagCommissionIDListOLD.txt.
                     if (Items.Length < 3)
                     {
                         if (OldFormatFlag == false)
@@ -847,13 +848,21 @@ namespace RenvoZo
                             TagIDTempFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDListOLD.txt", FileMode.Create);
                             if (TagIDTempFilestream == null)
                             {
+                                TagCommissionTagIDStreamReader.Close();
                                 return; 
                             }
                             TagIDTempStreamWriter = Open_StreamWriter(TagIDTempFilestream);
                             if (TagIDTempStreamWriter == null)
                             {
                                 TagIDTempFilestream.Close(); 
+                                TagCommissionTagIDStreamReader.Close();
                                 return;
+                            }
+                            // The entries read so far are kept in index order, one line each.
+                            for (i = 0; i <= HighestIndex; i++)
+                            {
+                                if (TagCommissionIDList[i] != null)
+                                    TagIDTempStreamWriter.WriteLine(TagCommissionIDList[i]);
                             }
                         }
                         // Entries read before the first short line are still in the array, but the

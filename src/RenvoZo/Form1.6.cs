@@ -49,146 +49,154 @@ namespace RenvoZo
                 return;
             }
 
-            while (!sr.EndOfStream)
+            // The streams are closed however the loop ends, so a line that throws leaves the
+            // file free.
+            try
             {
-                // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
-                // matches ignore case and surrounding spaces.
-                rd = sr.ReadLine().ToString().Trim().ToUpper();
-                // Lines starting with ";" are comments and are neither settings nor commands.
-                if (!rd.StartsWith(";"))
-                {  //get commands
-                    //get epc tag pickup index from text file
-                    if (rd.StartsWith("TAGIDINDEX"))
-                    {
-                        // The value is whatever follows the first "=", trimmed, so "TAGIDINDEX =
-                        // 3" gives 3.
-                        k = rd.IndexOf("=");
-                        mySF.iEPCIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
-                    }
-                    else
-                        if (rd.StartsWith("ANTENNAINDEX") || rd.StartsWith("ANTENNA"))
+                while (!sr.EndOfStream)
+                {
+                    // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
+                    // matches ignore case and surrounding spaces.
+                    rd = sr.ReadLine().ToString().Trim().ToUpper();
+                    // Lines starting with ";" are comments and are neither settings nor commands.
+                    if (!rd.StartsWith(";"))
+                    {  //get commands
+                        //get epc tag pickup index from text file
+                        if (rd.StartsWith("TAGIDINDEX"))
                         {
-                            // The bAnt, bTime, bTID, bANGLE, bLANGLE and bRSSI flags are only set
-                            // here and never cleared by this method, so they carry over from an
-                            // earlier load.
-                            bAnt = true;
+                            // The value is whatever follows the first "=", trimmed, so "TAGIDINDEX =
+                            // 3" gives 3.
                             k = rd.IndexOf("=");
-                            mySF.iANTENNAINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                            mySF.iEPCIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                         }
                         else
-                            if (rd.StartsWith("TIMEINDEX") || rd.StartsWith("TIME"))
+                            if (rd.StartsWith("ANTENNAINDEX") || rd.StartsWith("ANTENNA"))
                             {
-                                // get TIME value
-                                bTime = true;
+                                // The bAnt, bTime, bTID, bANGLE, bLANGLE and bRSSI flags are only set
+                                // here and never cleared by this method, so they carry over from an
+                                // earlier load.
+                                bAnt = true;
                                 k = rd.IndexOf("=");
-                                mySF.iTIMEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                mySF.iANTENNAINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                             }
                             else
-                                if (rd.StartsWith("TIDINDEX") || rd.StartsWith("TID"))
+                                if (rd.StartsWith("TIMEINDEX") || rd.StartsWith("TIME"))
                                 {
-                                    //get TAGID value
-                                    bTID = true;
+                                    // get TIME value
+                                    bTime = true;
                                     k = rd.IndexOf("=");
-                                    mySF.iTIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                    mySF.iTIMEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                 }
                                 else
-                                    if (rd.StartsWith("COUNTINDEX"))
+                                    if (rd.StartsWith("TIDINDEX") || rd.StartsWith("TID"))
                                     {
-                                        //get count pickup index from text file
+                                        //get TAGID value
+                                        bTID = true;
                                         k = rd.IndexOf("=");
-                                        mySF.iCOUNTINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                        mySF.iTIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                     }
                                     else
-                                        if (rd.StartsWith("ANGLEINDEX"))
+                                        if (rd.StartsWith("COUNTINDEX"))
                                         {
-                                            // get ANGLE value
-                                            bANGLE = true;
+                                            //get count pickup index from text file
                                             k = rd.IndexOf("=");
-                                            mySF.iANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                            mySF.iCOUNTINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                         }
                                         else
-                                            if (rd.StartsWith("LANGLEINDEX"))
+                                            if (rd.StartsWith("ANGLEINDEX"))
                                             {
-                                                // get LONG DETECTION ANGLE value
-                                                bLANGLE = true;
+                                                // get ANGLE value
+                                                bANGLE = true;
                                                 k = rd.IndexOf("=");
-                                                mySF.iLANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                mySF.iANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                             }
                                             else
-                                                if (rd.StartsWith("RSSIINDEX"))
+                                                if (rd.StartsWith("LANGLEINDEX"))
                                                 {
-                                                    // get RSSI value
-                                                    bRSSI = true;
+                                                    // get LONG DETECTION ANGLE value
+                                                    bLANGLE = true;
                                                     k = rd.IndexOf("=");
-                                                    mySF.iRSSIINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                    mySF.iLANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                 }
                                                 else
-                                                    if (rd.StartsWith("MAXCYCLES"))
+                                                    if (rd.StartsWith("RSSIINDEX"))
                                                     {
-                                                        //get max cycle count from text file
+                                                        // get RSSI value
+                                                        bRSSI = true;
                                                         k = rd.IndexOf("=");
-                                                        mySF.MaxCycles = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                        mySF.iRSSIINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                     }
                                                     else
-                                                    {
-                                                        //write all command strings to grid...
-                                                        mySF.CMDCount++;
-                                                        s[mySF.CMDCount] = rd.ToUpper();
-                                                        listView3.Items.Add(mySF.CMDCount.ToString());
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                        if (rd.StartsWith("MAXCYCLES"))
                                                         {
-                                                            // Grid rows are zero-based while CMDCount is
-                                                            // one-based, hence CMDCount - 1 for the row just
-                                                            // added.
-                                                            listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            //get max cycle count from text file
+                                                            k = rd.IndexOf("=");
+                                                            mySF.MaxCycles = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                         }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                        else
                                                         {
-                                                            listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
-                                                        }
+                                                            //write all command strings to grid...
+                                                            mySF.CMDCount++;
+                                                            s[mySF.CMDCount] = rd.ToUpper();
+                                                            listView3.Items.Add(mySF.CMDCount.ToString());
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                // Grid rows are zero-based while CMDCount is
+                                                                // one-based, hence CMDCount - 1 for the row just
+                                                                // added.
+                                                                listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            }
 
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
-                                                        }
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
+                                                            }
 
-                                                        // The third column starts at "0" and the fourth
-                                                        // empty for every command.
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
-                                                        }
+                                                            // The third column starts at "0" and the fourth
+                                                            // empty for every command.
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
+                                                            }
 
 
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
-                                                        }
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
+                                                            }
 
-                                                        // Without this the row's own style would override
-                                                        // the yellow set on each sub-item, and only the
-                                                        // first column would show the highlight.
-                                                        listView3.Items[mySF.CMDCount - 1].UseItemStyleForSubItems = false;
-                                                    }
+                                                            // Without this the row's own style would override
+                                                            // the yellow set on each sub-item, and only the
+                                                            // first column would show the highlight.
+                                                            listView3.Items[mySF.CMDCount - 1].UseItemStyleForSubItems = false;
+                                                        }
+                    }
                 }
             }
-            sr.Close();
-            fs.Close();
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             //at this point you should have a listview that has commands and each command has its own column
             //we now need to go parse each row and seperate out the columns on each row....
@@ -352,7 +360,11 @@ namespace RenvoZo
 
                 timer4.Enabled = true;
                 // The delay returns at once; timer4 paces the next step, and no OK is posted for
-                // it here.
+                // it here. An IF line gets its whole text back first, as at the end below.
+                if (bIF)
+                {
+                    MyReader.CMD[mySF.CMDIndex] = SaveRS;
+                }
                 return (0);   //normal delay... continue on
             }
             else if (MyReader.CurrentCMD.StartsWith("PAUSE"))
@@ -502,7 +514,7 @@ namespace RenvoZo
             StreamReader sr = null;
             StreamWriter sw = null;
             string rdbuf = null;
-            // Master IDs are stored from index 1, so at most 999 lines fit.
+            // Master IDs are stored from index 1; the array doubles when it is full.
             string[] mt = new string[1000];
             int mtcount = 0;
             int i = 0;
@@ -524,6 +536,8 @@ namespace RenvoZo
                 // case-sensitive.
                 rdbuf = sr.ReadLine().ToString().Trim();
                 mtcount++;
+                if (mtcount == mt.Length)
+                    Array.Resize(ref mt, mt.Length * 2);
                 mt[mtcount] = rdbuf;
             }
             sr.Close();
@@ -741,10 +755,10 @@ namespace RenvoZo
                     {
                         // The fields are test count, cycle count, the reader's list entry, current
                         // tag count, attributes, comment and last field strength.
-                        myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.CycleCount[RdrIndex] + "," + MyReader.ReaderList[i, 2] + "," +
-                            MyReader.CurrentTagCount[RdrIndex] + "," + mySF.AttribList + "," + txt_SC_LogComments.Text + "," + sATTRIBFieldStrength + "\r\n");
+                        myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.CycleCount[i] + "," + MyReader.ReaderList[i, 2] + "," +
+                            MyReader.CurrentTagCount[i] + "," + mySF.AttribList + "," + txt_SC_LogComments.Text + "," + sATTRIBFieldStrength + "\r\n");
                         myFiles.wSummaryLog[FileIndex].Flush();
-                        PostResultsToLV12(txt_SC_LogComments.Text +  "," + MyReader.CurrentTagCount[RdrIndex]);
+                        PostResultsToLV12(txt_SC_LogComments.Text +  "," + MyReader.CurrentTagCount[i]);
                     }
                 }
             }
@@ -794,6 +808,10 @@ namespace RenvoZo
                 txt_StartIndex_TagCommission.Focus();
                 return false;
             }
+            // The list's index is kept before the entered value replaces it, for the first-pass
+            // check below: after loading it is the highest index in the file, after a write the
+            // next one.
+            Int64 iListTagIndex = TagComissionArrayIndex;
             try
             {
                 // A start index that is not a whole number is rejected here, as is an empty one
@@ -829,18 +847,23 @@ namespace RenvoZo
             //ask if they want to increment index from the text file or from what the user enter... vendor file or screen...
             if (bTagCommissionFirstPass)
             {   //if text index value doesn't match form index, then ask user do you want to keep which one?
-                // The stored index is one less than the number shown, so "Yes" stores the entered
-                // value minus one and the next tag gets the entered value.
-                if (this.txt_StartIndex_TagCommission.Text != "" && TagComissionArrayIndex > 0
-                    && TagComissionArrayIndex != ToInt64FromString(this.txt_StartIndex_TagCommission.Text))
+                // An entered value equal to the list's index or the one after it is the list's own
+                // next index. "Yes" keeps the entered value; "No" puts the list's next index back on
+                // the screen and writes nothing this time, so the next Write uses it.
+                if (this.txt_StartIndex_TagCommission.Text != "" && iListTagIndex > 0
+                    && iListTagIndex != TagComissionArrayIndex && iListTagIndex + 1 != TagComissionArrayIndex)
                 {
                     //then ask user if they want to continue with the index from the vendor file or what they have entered...                
-                    DialogResult dr = MessageBox.Show("The tag index value in the text file (" + (TagComissionArrayIndex + 1) +
+                    DialogResult dr = MessageBox.Show("The tag index value in the text file (" + (iListTagIndex + 1) +
                         "), does not match the user enter value you entered on the screen (" + this.txt_StartIndex_TagCommission.Text +
                         ").  Do you want to use the new value that you entered (" + this.txt_StartIndex_TagCommission.Text + ")?",
                         "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                    if (dr == DialogResult.Yes)
-                        TagComissionArrayIndex = ToInt16FromString(this.txt_StartIndex_TagCommission.Text) - 1;
+                    if (dr == DialogResult.No)
+                    {
+                        TagComissionArrayIndex = iListTagIndex;
+                        this.txt_StartIndex_TagCommission.Text = (iListTagIndex + 1).ToString();
+                        return false;
+                    }
                 }
                 // This comparison is offered only once per session.
                 bTagCommissionFirstPass = false; // we only check this when we first run it...

@@ -91,9 +91,8 @@ namespace RenvoZo
 
                             TagComissionArrayIndex++;
 
-                            // This logs the first reply whatever reply i is, so with several tags
-                            // it always shows tag 1.
-                            listView11.Items.Add(RspMsgList[1].Substring(1));
+                            // This logs the reply of the tag that failed.
+                            listView11.Items.Add(RspMsgList[i].Substring(1));
                         }
                         else
                             if (sRspMsg.IndexOf("ERR") > 0)
@@ -179,6 +178,7 @@ namespace RenvoZo
             int i = 0;
             int TagCount = 0;
             string resp = null;
+            string sVerifiedResp = null;
             bool bVerifyOK = false;
 
             if (chk_UseDecimalOnlyTagCommission.Checked)
@@ -241,6 +241,7 @@ namespace RenvoZo
                                     sDecodeData[2].Substring(1, sDecodeData[2].Length - 1) == iTagCIndex.ToString().PadLeft(8, '0'))
                             {
                                 bVerifyOK = true;
+                                sVerifiedResp = resp;
                             }
                         }
                         else
@@ -249,6 +250,7 @@ namespace RenvoZo
                                     sDecodeData[2] == iTagCIndex.ToString())
                             {
                                 bVerifyOK = true;
+                                sVerifiedResp = resp;
                             }
                         }
                     }
@@ -286,12 +288,11 @@ namespace RenvoZo
             else
                     if (bVerifyOK)
             {//tag commission success
-                TAGSound.Play();
-                // On success, TagComissionArrayIndex points at the slot for this ID, and resp
-                // holds the text of the last tag processed.
+                // On success, TagComissionArrayIndex points at the slot for this ID, and
+                // sVerifiedResp holds the text of the tag that matched.
                 TagCommissionedCount++;
                 TagCommissionListView11Index++;
-                TagCommissionIDList[TagComissionArrayIndex] = resp;
+                TagCommissionIDList[TagComissionArrayIndex] = sVerifiedResp;
                 label71.Text = RspMsgList[1] + " WROK";
 
                 listView11.Items.Add("WR: " + TagCommissionIDList[TagComissionArrayIndex] + " WROK");
@@ -311,10 +312,9 @@ namespace RenvoZo
                 TagCommissionListView11Index++;
                 TagComissionArrayIndex--;
 
-                // After the loop, i equals responsecount + 1, so this reads the element one past
-                // the last reply.
-                listView11.Items.Add("FAILED: " + RspMsgList[i].Substring(1));
-                label71.Text = "FAILED: " + RspMsgList[i];
+                // resp holds the text of the last tag read, without its leading "H".
+                listView11.Items.Add("FAILED: " + resp);
+                label71.Text = "FAILED: " + resp;
 
                 groupBox18.BackColor = Color.Red;
                 if (checkBox25.Checked)
@@ -776,10 +776,11 @@ namespace RenvoZo
                 MyReader.CMD[1] = mySixBitCompacting.BuildATATagWriteString(STR);
             }
 
-            if (comboBox8.Text.StartsWith("WS"))
+            // Only a shortcut followed by a number from 0 to 32767 is expanded; other text is sent
+            // as typed.
+            if (comboBox8.Text.StartsWith("WS") && ToInt16FromString(comboBox8.Text.Substring(2)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(2);
-                // A suffix that is not a number, or is over 32767, makes Convert throw here.
                 int iNoBytesOut = System.Convert.ToInt16(no_bytes_out); // "WS20
 
                 string s1 = CreateWriteString(iNoBytesOut * 2);
@@ -791,7 +792,7 @@ namespace RenvoZo
                 comboBox8.Text = MyReader.CMD[1];
             }
             else
-                if (comboBox8.Text.StartsWith("FWS"))
+                if (comboBox8.Text.StartsWith("FWS") && ToInt16FromString(comboBox8.Text.Substring(3)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(3);
                 int iNoBytesOut = System.Convert.ToInt16(no_bytes_out);

@@ -202,6 +202,20 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void ASingleFieldStrengthInTheSettingsFileFillsItsBoxWithTheValue()
+        {
+            FormHarness.ClearSavedFiles();
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Settings.ini"), "ATTRIB FIELDSTRENGTH=27DB\r\n");
+            using (StartReader())
+            using (var ui = new FormHarness())
+            {
+                ui.Type("txt_ReaderIPAddr", "127.0.0.1");
+                ui.Click("button1");
+                Assert.Equal("27DB", ui.Get<TextBox>("txt_FieldStrength").Text);
+            }
+        }
+
+        [Fact]
         public void SimpleSettingsFillTheFieldsOfTheUseCaseAndReaderType()
         {
             using (var ui = new FormHarness())

@@ -42,6 +42,56 @@ namespace RenvoZo.Tests
         }
 
         [Fact]
+        public void AStartIndexOtherThanTheSavedListsNextIsAskedAboutAndYesUsesIt()
+        {
+            using (Reader(tag1))
+            using (var ui = Open(0))
+            {
+                Command(ui, "ATTRIB ANTS=1");
+                ui.Tab(3);
+                File.WriteAllLines(InFolder("TagCommissionIDList.txt"), new[] { "AB1200000000000000000005 HAB12000000000000 5" });
+                ui.Click("btn_TagComm_Reload");
+                ui.Type("txt_StartIndex_TagCommission", "9");
+                ui.Answer = "Yes";
+                ui.Click("btn_TagComm_Write");
+                Assert.StartsWith("The tag index value in the text file (6)", ui.Messages.Single());
+                Assert.Equal("AB1200000000000000000009", tag1.Epc);
+                Assert.Equal("10", ui.Get<TextBox>("txt_StartIndex_TagCommission").Text);
+            }
+        }
+
+        [Fact]
+        public void AReadVerifyThatMatchesNoTagShowsTheTagRead()
+        {
+            using (Reader(tag1))
+            using (var ui = Open(3))
+            {
+                ui.SetField("RdrIndex", 1);
+                ui.SetField("RStartInd", 1);
+                ui.SetField("RStopInd", 1);
+                ui.Call("CheckTagCommissionReadVerifyTagData", "FFFF000000000000", 5L);
+                Assert.StartsWith("FAILED: 300833B2DDD9014000000001 ", Rows(ui, "listView11").Last());
+            }
+        }
+
+        // A short line (here a blank last line) makes the list file be kept as the OLD copy:
+        // the valid lines before it go there too.
+        [Fact]
+        public void AShortLineInTheTagListKeepsTheLinesBeforeItInTheOldCopy()
+        {
+            string[] lines = { "AB1200000000000000000001 HAB12000000000000 1", "AB1200000000000000000002 HAB12000000000000 2", "" };
+            FormHarness.ClearSavedFiles();
+            File.Delete(InFolder("TagCommissionIDListOLD.txt"));
+            File.WriteAllLines(InFolder("TagCommissionIDList.txt"), lines);
+            using (var ui = new FormHarness())
+            {
+                Assert.Equal(lines, File.ReadAllLines(InFolder("TagCommissionIDListOLD.txt")));
+                Assert.False(File.Exists(InFolder("TagCommissionIDList.txt")));
+            }
+            File.Delete(InFolder("TagCommissionIDListOLD.txt"));
+        }
+
+        [Fact]
         public void TheCommissionedEpcIsTheHeaderThenTheIndexInDecimalDigitsOrInBinary()
         {
             using (Reader(tag1, tag2))
@@ -224,6 +274,18 @@ namespace RenvoZo.Tests
                 string fws = ui.Get<ComboBox>("comboBox8").Text;
                 Assert.Matches("^WRITE FJBURSTWRITE HEX\\(3:0,4\\)=H[0-9]{8}$", fws);
                 Assert.Equal(fws.Substring(31), Bank(tag1, 3).Substring(0, 8));
+            }
+        }
+
+        [Fact]
+        public void AWsCommandWithTextAfterItIsSentAsTyped()
+        {
+            using (Reader(tag1))
+            using (var ui = Open(0))
+            {
+                Command(ui, "WSX");
+                Assert.Contains("->ERR", ui.Lines("listBox1"));
+                Assert.True(ui.Get<Button>("button4").Enabled);
             }
         }
 

@@ -352,7 +352,11 @@ namespace RenvoZo
 
                 timer4.Enabled = true;
                 // The delay returns at once; timer4 paces the next step, and no OK is posted for
-                // it here.
+                // it here. An IF line gets its whole text back first, as at the end below.
+                if (bIF)
+                {
+                    MyReader.CMD[mySF.CMDIndex] = SaveRS;
+                }
                 return (0);   //normal delay... continue on
             }
             else if (MyReader.CurrentCMD.StartsWith("PAUSE"))
@@ -502,7 +506,7 @@ namespace RenvoZo
             StreamReader sr = null;
             StreamWriter sw = null;
             string rdbuf = null;
-            // Master IDs are stored from index 1, so at most 999 lines fit.
+            // Master IDs are stored from index 1; the array doubles when it is full.
             string[] mt = new string[1000];
             int mtcount = 0;
             int i = 0;
@@ -524,6 +528,8 @@ namespace RenvoZo
                 // case-sensitive.
                 rdbuf = sr.ReadLine().ToString().Trim();
                 mtcount++;
+                if (mtcount == mt.Length)
+                    Array.Resize(ref mt, mt.Length * 2);
                 mt[mtcount] = rdbuf;
             }
             sr.Close();
@@ -741,10 +747,10 @@ namespace RenvoZo
                     {
                         // The fields are test count, cycle count, the reader's list entry, current
                         // tag count, attributes, comment and last field strength.
-                        myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.CycleCount[RdrIndex] + "," + MyReader.ReaderList[i, 2] + "," +
-                            MyReader.CurrentTagCount[RdrIndex] + "," + mySF.AttribList + "," + txt_SC_LogComments.Text + "," + sATTRIBFieldStrength + "\r\n");
+                        myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.CycleCount[i] + "," + MyReader.ReaderList[i, 2] + "," +
+                            MyReader.CurrentTagCount[i] + "," + mySF.AttribList + "," + txt_SC_LogComments.Text + "," + sATTRIBFieldStrength + "\r\n");
                         myFiles.wSummaryLog[FileIndex].Flush();
-                        PostResultsToLV12(txt_SC_LogComments.Text +  "," + MyReader.CurrentTagCount[RdrIndex]);
+                        PostResultsToLV12(txt_SC_LogComments.Text +  "," + MyReader.CurrentTagCount[i]);
                     }
                 }
             }
@@ -794,6 +800,10 @@ namespace RenvoZo
                 txt_StartIndex_TagCommission.Focus();
                 return false;
             }
+            // The list's index is kept before the entered value replaces it, for the first-pass
+            // check below: after loading it is the highest index in the file, after a write the
+            // next one.
+            Int64 iListTagIndex = TagComissionArrayIndex;
             try
             {
                 // A start index that is not a whole number is rejected here, as is an empty one
@@ -829,18 +839,23 @@ namespace RenvoZo
             //ask if they want to increment index from the text file or from what the user enter... vendor file or screen...
             if (bTagCommissionFirstPass)
             {   //if text index value doesn't match form index, then ask user do you want to keep which one?
-                // The stored index is one less than the number shown, so "Yes" stores the entered
-                // value minus one and the next tag gets the entered value.
-                if (this.txt_StartIndex_TagCommission.Text != "" && TagComissionArrayIndex > 0
-                    && TagComissionArrayIndex != ToInt64FromString(this.txt_StartIndex_TagCommission.Text))
+                // An entered value equal to the list's index or the one after it is the list's own
+                // next index. "Yes" keeps the entered value; "No" puts the list's next index back on
+                // the screen and writes nothing this time, so the next Write uses it.
+                if (this.txt_StartIndex_TagCommission.Text != "" && iListTagIndex > 0
+                    && iListTagIndex != TagComissionArrayIndex && iListTagIndex + 1 != TagComissionArrayIndex)
                 {
                     //then ask user if they want to continue with the index from the vendor file or what they have entered...                
-                    DialogResult dr = MessageBox.Show("The tag index value in the text file (" + (TagComissionArrayIndex + 1) +
+                    DialogResult dr = MessageBox.Show("The tag index value in the text file (" + (iListTagIndex + 1) +
                         "), does not match the user enter value you entered on the screen (" + this.txt_StartIndex_TagCommission.Text +
                         ").  Do you want to use the new value that you entered (" + this.txt_StartIndex_TagCommission.Text + ")?",
                         "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                    if (dr == DialogResult.Yes)
-                        TagComissionArrayIndex = ToInt16FromString(this.txt_StartIndex_TagCommission.Text) - 1;
+                    if (dr == DialogResult.No)
+                    {
+                        TagComissionArrayIndex = iListTagIndex;
+                        this.txt_StartIndex_TagCommission.Text = (iListTagIndex + 1).ToString();
+                        return false;
+                    }
                 }
                 // This comparison is offered only once per session.
                 bTagCommissionFirstPass = false; // we only check this when we first run it...

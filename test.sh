@@ -16,4 +16,7 @@ bin=tests/RenvoZo.Tests/bin/Release/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$bin"/
 cd "$bin"
 export MONO_IOMAP=all
+# With no sound device each sound the program plays holds a pool thread for good; a larger pool
+# keeps the reader connections (which complete on pool threads) from waiting for a free one.
+export MONO_THREADS_PER_CPU=16
 xvfb-run -a mono xunit.console.exe RenvoZo.Tests.dll -parallel none "$@"

@@ -628,8 +628,11 @@ namespace RenvoZo
                     }
                     else if (MyReader.CurrentCMD.StartsWith("OPEN"))
                     {
-                        // The count is reset so OpenReaders starts its numbering again.
+                        // The counts and the slot index are reset, as the Open button does, so
+                        // OpenReaders starts its numbering again from slot 1.
                         MyReader.OpenReaderCount = 0;
+                        MyReader.FailedReaderCount = 0;
+                        RdrIndex = 0;
                         OpenReaders();
                     }
                     else

@@ -132,6 +132,27 @@ namespace RenvoZo.Tests
             }
         }
 
+        // A script's CLOSE and OPEN reopen the readers in their own slots, so the reads after them
+        // go to the reopened reader.
+        [Fact]
+        public void AScriptThatClosesAndOpensTheReadersReadsOnTheReopenedOne()
+        {
+            string script = Path.Combine(Application.StartupPath, "TestScript.txt");
+            File.WriteAllLines(script, new[] { "CLOSE", "OPEN", "STARTCYCLE", "READ ANT", "STOPCYCLE" });
+            using (StartReader())
+            using (var ui = OpenReader())
+            {
+                ui.Tab(4);
+                ui.FileAnswer = script;
+                ui.Click("btn_LoadScript");
+                ui.Click("btn_StartScriptMode");
+                Assert.True(ui.WaitFor(() => ui.Get<ListView>("listView8").Items[1].SubItems[1].Text == "3"), string.Join("|", ui.Messages));
+                ui.Click("btn_StopScriptMode");
+                Assert.True(ui.WaitFor(() => ui.Get<Button>("btn_StartScriptMode").Enabled));
+                Assert.Empty(ui.Messages);
+            }
+        }
+
         [Fact]
         public void AScanWithLoggingWritesEveryTagReadAndClearEmptiesTheMessages()
         {

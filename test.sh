@@ -19,4 +19,6 @@ export MONO_IOMAP=all
 # With no sound device each sound the program plays holds a pool thread for good; a larger pool
 # keeps the reader connections (which complete on pool threads) from waiting for a free one.
 export MONO_THREADS_PER_CPU=16
-xvfb-run -a mono xunit.console.exe RenvoZo.Tests.dll -parallel none "$@"
+# Mono's file dialog keeps its last folder in $HOME/.mono; a home in the test folder keeps a
+# folder left by another checkout from turning the dialog's answer into a message box.
+HOME="$PWD" xvfb-run -a mono xunit.console.exe RenvoZo.Tests.dll -parallel none "$@"

@@ -49,146 +49,153 @@ namespace RenvoZo
                 return;
             }
 
-            while (!sr.EndOfStream)
+            // The file is closed even when a line stops the load, so it is not left locked.
+            try
             {
-                // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
-                // matches ignore case and surrounding spaces.
-                rd = sr.ReadLine().ToString().Trim().ToUpper();
-                // Lines starting with ";" are comments and are neither settings nor commands.
-                if (!rd.StartsWith(";"))
-                {  //get commands
-                    //get epc tag pickup index from text file
-                    if (rd.StartsWith("TAGIDINDEX"))
-                    {
-                        // The value is whatever follows the first "=", trimmed, so "TAGIDINDEX =
-                        // 3" gives 3.
-                        k = rd.IndexOf("=");
-                        mySF.iEPCIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
-                    }
-                    else
-                        if (rd.StartsWith("ANTENNAINDEX") || rd.StartsWith("ANTENNA"))
+                while (!sr.EndOfStream)
+                {
+                    // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
+                    // matches ignore case and surrounding spaces.
+                    rd = sr.ReadLine().ToString().Trim().ToUpper();
+                    // Lines starting with ";" are comments and are neither settings nor commands.
+                    if (!rd.StartsWith(";"))
+                    {  //get commands
+                        //get epc tag pickup index from text file
+                        if (rd.StartsWith("TAGIDINDEX"))
                         {
-                            // The bAnt, bTime, bTID, bANGLE, bLANGLE and bRSSI flags are only set
-                            // here and never cleared by this method, so they carry over from an
-                            // earlier load.
-                            bAnt = true;
+                            // The value is whatever follows the first "=", trimmed, so "TAGIDINDEX =
+                            // 3" gives 3.
                             k = rd.IndexOf("=");
-                            mySF.iANTENNAINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                            mySF.iEPCIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                         }
                         else
-                            if (rd.StartsWith("TIMEINDEX") || rd.StartsWith("TIME"))
+                            if (rd.StartsWith("ANTENNAINDEX") || rd.StartsWith("ANTENNA"))
                             {
-                                // get TIME value
-                                bTime = true;
+                                // The bAnt, bTime, bTID, bANGLE, bLANGLE and bRSSI flags are only set
+                                // here and never cleared by this method, so they carry over from an
+                                // earlier load.
+                                bAnt = true;
                                 k = rd.IndexOf("=");
-                                mySF.iTIMEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                mySF.iANTENNAINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                             }
                             else
-                                if (rd.StartsWith("TIDINDEX") || rd.StartsWith("TID"))
+                                if (rd.StartsWith("TIMEINDEX") || rd.StartsWith("TIME"))
                                 {
-                                    //get TAGID value
-                                    bTID = true;
+                                    // get TIME value
+                                    bTime = true;
                                     k = rd.IndexOf("=");
-                                    mySF.iTIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                    mySF.iTIMEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                 }
                                 else
-                                    if (rd.StartsWith("COUNTINDEX"))
+                                    if (rd.StartsWith("TIDINDEX") || rd.StartsWith("TID"))
                                     {
-                                        //get count pickup index from text file
+                                        //get TAGID value
+                                        bTID = true;
                                         k = rd.IndexOf("=");
-                                        mySF.iCOUNTINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                        mySF.iTIDINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                     }
                                     else
-                                        if (rd.StartsWith("ANGLEINDEX"))
+                                        if (rd.StartsWith("COUNTINDEX"))
                                         {
-                                            // get ANGLE value
-                                            bANGLE = true;
+                                            //get count pickup index from text file
                                             k = rd.IndexOf("=");
-                                            mySF.iANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                            mySF.iCOUNTINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                         }
                                         else
-                                            if (rd.StartsWith("LANGLEINDEX"))
+                                            if (rd.StartsWith("ANGLEINDEX"))
                                             {
-                                                // get LONG DETECTION ANGLE value
-                                                bLANGLE = true;
+                                                // get ANGLE value
+                                                bANGLE = true;
                                                 k = rd.IndexOf("=");
-                                                mySF.iLANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                mySF.iANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                             }
                                             else
-                                                if (rd.StartsWith("RSSIINDEX"))
+                                                if (rd.StartsWith("LANGLEINDEX"))
                                                 {
-                                                    // get RSSI value
-                                                    bRSSI = true;
+                                                    // get LONG DETECTION ANGLE value
+                                                    bLANGLE = true;
                                                     k = rd.IndexOf("=");
-                                                    mySF.iRSSIINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                    mySF.iLANGLEINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                 }
                                                 else
-                                                    if (rd.StartsWith("MAXCYCLES"))
+                                                    if (rd.StartsWith("RSSIINDEX"))
                                                     {
-                                                        //get max cycle count from text file
+                                                        // get RSSI value
+                                                        bRSSI = true;
                                                         k = rd.IndexOf("=");
-                                                        mySF.MaxCycles = ToInt16FromString(rd.Substring(k + 1).Trim());
+                                                        mySF.iRSSIINDEX = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                     }
                                                     else
-                                                    {
-                                                        //write all command strings to grid...
-                                                        mySF.CMDCount++;
-                                                        s[mySF.CMDCount] = rd.ToUpper();
-                                                        listView3.Items.Add(mySF.CMDCount.ToString());
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                        if (rd.StartsWith("MAXCYCLES"))
                                                         {
-                                                            // Grid rows are zero-based while CMDCount is
-                                                            // one-based, hence CMDCount - 1 for the row just
-                                                            // added.
-                                                            listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            //get max cycle count from text file
+                                                            k = rd.IndexOf("=");
+                                                            mySF.MaxCycles = ToInt16FromString(rd.Substring(k + 1).Trim());
                                                         }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                        else
                                                         {
-                                                            listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
-                                                        }
+                                                            //write all command strings to grid...
+                                                            mySF.CMDCount++;
+                                                            s[mySF.CMDCount] = rd.ToUpper();
+                                                            listView3.Items.Add(mySF.CMDCount.ToString());
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                // Grid rows are zero-based while CMDCount is
+                                                                // one-based, hence CMDCount - 1 for the row just
+                                                                // added.
+                                                                listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
+                                                            }
 
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
-                                                        }
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
+                                                            }
 
-                                                        // The third column starts at "0" and the fourth
-                                                        // empty for every command.
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
-                                                        }
+                                                            // The third column starts at "0" and the fourth
+                                                            // empty for every command.
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
+                                                            }
 
 
-                                                        listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
-                                                        if (s[mySF.CMDCount].Equals("STARTCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
-                                                        }
-                                                        if (s[mySF.CMDCount].Equals("STOPCYCLE"))
-                                                        {
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
-                                                        }
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
+                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
+                                                            }
+                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            {
+                                                                listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
+                                                            }
 
-                                                        // Without this the row's own style would override
-                                                        // the yellow set on each sub-item, and only the
-                                                        // first column would show the highlight.
-                                                        listView3.Items[mySF.CMDCount - 1].UseItemStyleForSubItems = false;
-                                                    }
+                                                            // Without this the row's own style would override
+                                                            // the yellow set on each sub-item, and only the
+                                                            // first column would show the highlight.
+                                                            listView3.Items[mySF.CMDCount - 1].UseItemStyleForSubItems = false;
+                                                        }
+                    }
                 }
             }
-            sr.Close();
-            fs.Close();
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             //at this point you should have a listview that has commands and each command has its own column
             //we now need to go parse each row and seperate out the columns on each row....

@@ -132,6 +132,21 @@ namespace RenvoZo.Tests
             }
         }
 
+        // A script with more commands than the list holds stops the load and leaves the file free.
+        [Fact]
+        public void AScriptTooLongToLoadIsNotLeftOpen()
+        {
+            string script = Path.Combine(Application.StartupPath, "TestScript.txt");
+            File.WriteAllLines(script, System.Linq.Enumerable.Repeat("READ ANT", 1000));
+            using (var ui = new FormHarness())
+            {
+                ui.Tab(4);
+                ui.FileAnswer = script;
+                Assert.Throws<System.IndexOutOfRangeException>(() => ui.Click("btn_LoadScript"));
+                File.WriteAllText(script, "READ ANT");
+            }
+        }
+
         // A script's CLOSE and OPEN reopen the readers in their own slots, so the reads after them
         // go to the reopened reader.
         [Fact]

@@ -179,7 +179,7 @@ public partial class DeviceConfiguration : System.Web.Services.Protocols.SoapHtt
     public event SetWirelessIPv6StaticAddressCompletedEventHandler SetWirelessIPv6StaticAddressCompleted;
 
     /// <summary>
-    /// Raised by the date, time and mount calls in CSharpWebServices/Service_1.asmx.cs.
+    /// Raised by the date, time and mount calls in DeviceConfiguration.DateTimeAndMounts.cs.
     /// </summary>
     public event SetUTCTimeCompletedEventHandler SetUTCTimeCompleted;
 

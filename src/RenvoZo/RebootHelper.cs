@@ -19,7 +19,6 @@ namespace RenvoZo
             cfg.CookieContainer = new CookieContainer();
             cfg.Credentials = creds;
 
-            // 1. reboot
             cfg.RebootDevice();
         }
 
@@ -38,7 +37,6 @@ namespace RenvoZo
                 cfg.CookieContainer = new CookieContainer();
                 cfg.Credentials = creds;
 
-                // 2. serial number
                 serial = cfg.GetSerialNumber();
             }
             catch (Exception ex)

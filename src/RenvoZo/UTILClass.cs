@@ -66,9 +66,7 @@ namespace RenvoZo
 			string sResp = null;
 			string sErrText;
 			
-			DateTime time = System.DateTime.Now;
-			
-			long debugTimeStart = time.Ticks;
+			long debugTimeStart = System.DateTime.Now.Ticks;
 			
 			long debugTimeEnd;
 		
@@ -106,8 +104,7 @@ namespace RenvoZo
 		 		// Normalises CRLF to CR so a single-character split yields one line per log row.
 		 		string sResp2 = sResp.Replace("\r\n", "\r");
 		 		
-		 		string rightCh = "\r";
-		 		char[] delimiter = rightCh.ToCharArray();
+		 		char[] delimiter = "\r".ToCharArray();
 		 		
 		 		string[] stringArray = null;
 		 			

@@ -53,20 +53,12 @@ namespace RenvoZo
 
         private string GetMyTimeNow()
         {
-            string myString = null;
-
-            myString = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString() + ":" + DateTime.Now.Second.ToString() + ":" + DateTime.Now.Millisecond.ToString();
-
-            return myString;
+            return DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString() + ":" + DateTime.Now.Second.ToString() + ":" + DateTime.Now.Millisecond.ToString();
         }
 
         private string GetMyDateNow()
         {
-            string myString = null;
-
-            myString = DateTime.Now.Month.ToString() + "/" + DateTime.Now.Day.ToString() + "/" + DateTime.Now.Year.ToString();
-
-            return myString;
+            return DateTime.Now.Month.ToString() + "/" + DateTime.Now.Day.ToString() + "/" + DateTime.Now.Year.ToString();
         }
 
         public bool TestCompleted = true;

@@ -221,7 +221,7 @@ namespace RenvoZo
 
             TransmitCommand(MyObjects.MyReader.CMD[1], myBrdr);
             // Before the first WRITEGPIO is timed, the count is 0 and the average shows NaN.
-            double dAvgWriteGpioTime = Convert.ToDouble(TestWriteGPIOTimeSum / TestWriteGPIOCount);
+            double dAvgWriteGpioTime = TestWriteGPIOTimeSum / TestWriteGPIOCount;
             MyObjects.label49.Text = "WRITEGPIO Count = " + (TestWriteGPIOCount).ToString();
             MyObjects.label49.Refresh();
             MyObjects.label50.Text = "Avg WRITEGPIO Time = " + dAvgWriteGpioTime.ToString("#0.000000");
@@ -278,7 +278,7 @@ namespace RenvoZo
             // up only once, above.
             TransmitCommand(MyObjects.MyReader.CMD[1], myBrdr);
 
-            double dAvgReadStopTime = Convert.ToDouble(TestReadStopTimeSum / TestReadStopCount);
+            double dAvgReadStopTime = TestReadStopTimeSum / TestReadStopCount;
             MyObjects.label52.Text = "Read Stop Count = " + (TestReadStopCount).ToString(); 
             MyObjects.label52.Refresh();
             MyObjects.label53.Text = "Avg Read Stop Time = " + dAvgReadStopTime.ToString("#0.000000");
@@ -341,20 +341,20 @@ namespace RenvoZo
             {
                 // MetroGPIOTestStopReadingTags has already counted this stop. A timing is written to
                 // the per-reader file only while a test is running and its files are open.
-                TestReadStopTimeSum += Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0);
+                TestReadStopTimeSum += (stopreadtime - startreadtime) / 10000000.0;
 
                 if (!TestCompleted)
                 {
                     if (TestFilesOpen == true)
                     {
-                        swTestTime[MyObjects.RdrIndex].WriteLine("READ STOP" + "," + Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0) + "," + sMyTimeNow);
+                        swTestTime[MyObjects.RdrIndex].WriteLine("READ STOP" + "," + (stopreadtime - startreadtime) / 10000000.0 + "," + sMyTimeNow);
                         swTestTime[MyObjects.RdrIndex].Flush();
                     }
                 }
 
-                if (Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0) > MaxReadStopTime)
+                if ((stopreadtime - startreadtime) / 10000000.0 > MaxReadStopTime)
                 {
-                    MaxReadStopTime = Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0);
+                    MaxReadStopTime = (stopreadtime - startreadtime) / 10000000.0;
                     MyObjects.label54.Text = "Max Read Stop Time = " + MaxReadStopTime.ToString();
                     MyObjects.label54.Refresh();
                 }
@@ -362,19 +362,19 @@ namespace RenvoZo
             else if (sCMD.StartsWith("WRITEGPIO"))
             {
                 TestWriteGPIOCount++;
-                TestWriteGPIOTimeSum += Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0);
+                TestWriteGPIOTimeSum += (stopreadtime - startreadtime) / 10000000.0;
                 if (!TestCompleted)
                 {
                     if (TestFilesOpen == true)
                     {
-                        swTestTime[MyObjects.RdrIndex].WriteLine("WRITEGPIO" + "," + Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0) + "," + sMyTimeNow);
+                        swTestTime[MyObjects.RdrIndex].WriteLine("WRITEGPIO" + "," + (stopreadtime - startreadtime) / 10000000.0 + "," + sMyTimeNow);
                         swTestTime[MyObjects.RdrIndex].Flush();
                     }
                 }
 
-                if (Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0) > MaxWriteGpioTime)
+                if ((stopreadtime - startreadtime) / 10000000.0 > MaxWriteGpioTime)
                 {
-                    MaxWriteGpioTime = Convert.ToDouble((stopreadtime - startreadtime) / 10000000.0);
+                    MaxWriteGpioTime = (stopreadtime - startreadtime) / 10000000.0;
                     MyObjects.label51.Text = "Max Writegpio Time = " + MaxWriteGpioTime.ToString();
                     MyObjects.label51.Refresh();
                 }

@@ -128,14 +128,14 @@ namespace RenvoZo
           string TagYear2 = null;
           string TagRFBallon = null;
           string TagDate = null;
-          string TagRun = null;
-          long iGroupOfSix = 0;
+          string TagDateBits = null;
+          long iRunNum = 0;
           long iTagYear = 0;
-          long iTypeNum = 0;
+          long iYearOffset = 0;
           long iTest = 0;
           int i=0;
           int j=0;
-          bool bInvalidConversation = false;
+          bool bInvalidConversion = false;
 
           // Reads the first 12 bytes (24 hex digits) as 96 bits, the reverse of
           // BuildATATagWriteString. An EPCID shorter than 24 characters throws.
@@ -146,14 +146,14 @@ namespace RenvoZo
               iTest = ConvertHexToDecimal(RawTagResponse);
               if (iTest == -1)
               {
-                  bInvalidConversation = true;
+                  bInvalidConversion = true;
                   break;
               }
               TagCageCode = ConvertDecimalToBin(iTest, 8);
               sATADecodedData = sATADecodedData + TagCageCode;
           }
 
-          if (bInvalidConversation)
+          if (bInvalidConversion)
           {
               return "INVALID HEX to DECIMAL CONVERSTION: " + RawTagResponse;
           }
@@ -171,7 +171,7 @@ namespace RenvoZo
           TagRFBallon = sRawData.Substring(i, 4);
           i = i + 4;
 
-          TagRun = sRawData.Substring(i, 8);
+          TagDateBits = sRawData.Substring(i, 8);
 
           TagCageCode = UnCompactData(TagCageCode);
           TagSerialNum = UnCompactData(TagSerialNum);
@@ -188,22 +188,22 @@ namespace RenvoZo
           {
           }
 
-          iGroupOfSix = ConvertBintoDecimal(TagRFBallon);
+          iRunNum = ConvertBintoDecimal(TagRFBallon);
 
           // The first bit of the year byte is the sign: 1 adds the 7-bit value to 2000 and 0
           // subtracts it.
-          iTypeNum = ConvertBintoDecimal(TagRun.Substring(1));
-          if (TagRun.Substring(0, 1) == "1")
+          iYearOffset = ConvertBintoDecimal(TagDateBits.Substring(1));
+          if (TagDateBits.Substring(0, 1) == "1")
           {
-              iTagYear = 2000 + iTypeNum;
+              iTagYear = 2000 + iYearOffset;
           }
           else
           {
-              iTagYear = 2000 - iTypeNum;
+              iTagYear = 2000 - iYearOffset;
           }
 
 
-          sATADecodedData = TagCageCode + "-" + TagSerialNum + "-" + iGroupOfSix + "-" + iTagYear;
+          sATADecodedData = TagCageCode + "-" + TagSerialNum + "-" + iRunNum + "-" + iTagYear;
 
           return sATADecodedData;
 

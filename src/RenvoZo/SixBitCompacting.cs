@@ -38,7 +38,6 @@ namespace RenvoZo
           string sDateHex = null;
           int iYearValue = 0;
           int iOffset = 0;
-          string sTagtoWrite = null;
 
           // The input is expected as "...=" followed by 5 CAGE characters, 7 serial characters, 2
           // digits, and then the year. Shorter input throws ArgumentOutOfRangeException, and a
@@ -113,9 +112,7 @@ namespace RenvoZo
               sFullTagMessageHex = sFullTagMessageHex + sSerialNum;
           }
 
-          sTagtoWrite = "W EPCID=H" + sFullTagMessageHex;
-
-          return sTagtoWrite;
+          return "W EPCID=H" + sFullTagMessageHex;
       }
 
       public string DecodeATATagCode(string sEPCID)
@@ -239,9 +236,7 @@ namespace RenvoZo
       //ATA Tag: Put data into hex value.
       public string ConvertDecimalToHex(long iDec)
       {
-          string sHex = null;
-          sHex = iDec.ToString("X").PadLeft(2,'0');
-          return sHex;
+          return iDec.ToString("X").PadLeft(2,'0');
       }
 
       //ATA Tag: pad with 0s if needed

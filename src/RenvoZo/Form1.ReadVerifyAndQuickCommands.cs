@@ -642,8 +642,8 @@ namespace RenvoZo
         /// </summary>
         private void LoadMyQuickCommandList()
         {
-            System.IO.FileStream tReaderSettingsFileStream = null;
-            System.IO.StreamReader tReaderTheSettingsFile = null;
+            System.IO.FileStream tQuickCmdFileStream = null;
+            System.IO.StreamReader tQuickCmdStreamReader = null;
             string Record = null;
             string FileName = AppCurrentDir + "UserQuickCmdList.txt";
 
@@ -654,25 +654,25 @@ namespace RenvoZo
                     comboBox8.Items.Clear();
                 }
 
-                tReaderSettingsFileStream = Open_FileStream(FileName, FileMode.Open);
-                if (tReaderSettingsFileStream == null)
+                tQuickCmdFileStream = Open_FileStream(FileName, FileMode.Open);
+                if (tQuickCmdFileStream == null)
                     return;
 
-                tReaderTheSettingsFile = Open_StreamReader(tReaderSettingsFileStream);
-                if (tReaderTheSettingsFile == null)
+                tQuickCmdStreamReader = Open_StreamReader(tQuickCmdFileStream);
+                if (tQuickCmdStreamReader == null)
                 {
-                    tReaderSettingsFileStream.Close();
+                    tQuickCmdFileStream.Close();
                     return;
                 }
 
-                while (!tReaderTheSettingsFile.EndOfStream)
+                while (!tQuickCmdStreamReader.EndOfStream)
                 {
-                    Record = tReaderTheSettingsFile.ReadLine();
+                    Record = tQuickCmdStreamReader.ReadLine();
                     comboBox8.Items.Add(Record.Trim().ToUpper());
                 }
 
-                tReaderTheSettingsFile.Close();
-                tReaderSettingsFileStream.Close();
+                tQuickCmdStreamReader.Close();
+                tQuickCmdFileStream.Close();
 
                 comboBox8.SelectedIndex = comboBox8.Items.Count - 1;
             }
@@ -702,17 +702,17 @@ namespace RenvoZo
 
             if (chk_SaveQuickCMDs.Checked && comboBox8.Items.Count > 0)
             {
-                System.IO.FileStream tRdrStatusFileStream = null;
-                System.IO.StreamWriter tRdrStatusStreamWriter = null;
+                System.IO.FileStream tQuickCmdFileStream = null;
+                System.IO.StreamWriter tQuickCmdStreamWriter = null;
 
-                tRdrStatusFileStream = Open_FileStream(sFile, FileMode.Create);
-                if (tRdrStatusFileStream == null)
+                tQuickCmdFileStream = Open_FileStream(sFile, FileMode.Create);
+                if (tQuickCmdFileStream == null)
                     return;
 
-                tRdrStatusStreamWriter = Open_StreamWriter(tRdrStatusFileStream);
-                if (tRdrStatusStreamWriter == null)
+                tQuickCmdStreamWriter = Open_StreamWriter(tQuickCmdFileStream);
+                if (tQuickCmdStreamWriter == null)
                 {
-                    tRdrStatusFileStream.Close();
+                    tQuickCmdFileStream.Close();
                     return;
                 }
 
@@ -721,13 +721,13 @@ namespace RenvoZo
                     // Each item is selected so that its text can be read from comboBox8.Text. The
                     // selection is left on the last item.
                     comboBox8.SelectedIndex = i;
-                    tRdrStatusStreamWriter.WriteLine(comboBox8.Text);
-                    tRdrStatusStreamWriter.Flush();
+                    tQuickCmdStreamWriter.WriteLine(comboBox8.Text);
+                    tQuickCmdStreamWriter.Flush();
                 }
 
-                tRdrStatusStreamWriter.Flush();
-                tRdrStatusStreamWriter.Close();
-                tRdrStatusFileStream.Close();
+                tQuickCmdStreamWriter.Flush();
+                tQuickCmdStreamWriter.Close();
+                tQuickCmdFileStream.Close();
             }
         }
 

@@ -963,7 +963,7 @@ namespace RenvoZo
         {
 
             FileStream aFilestream = null;
-            StreamWriter aStreamReader = null;
+            StreamWriter aStreamWriter = null;
 
             //open append
             aFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDList.txt", FileMode.Append);
@@ -971,18 +971,18 @@ namespace RenvoZo
             {
                 return false; 
             }
-            aStreamReader = Open_StreamWriter(aFilestream);
-            if (aStreamReader == null)
+            aStreamWriter = Open_StreamWriter(aFilestream);
+            if (aStreamWriter == null)
             {
                 aFilestream.Close();
                 return false;
             }
             // The line is written as given. LoadTagCommissionTagIDList needs at least three
             // fields, with the index in the third, or it treats the file as old format.
-            aStreamReader.WriteLine(tID);
+            aStreamWriter.WriteLine(tID);
 
-            aStreamReader.Flush();
-            aStreamReader.Close();
+            aStreamWriter.Flush();
+            aStreamWriter.Close();
             aFilestream.Close();
 
             return true;

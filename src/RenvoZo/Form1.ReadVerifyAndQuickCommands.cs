@@ -345,11 +345,7 @@ namespace RenvoZo
             }
             catch (System.UnauthorizedAccessException)
             {
-                string sMsg = null;
-
-                sMsg = "File ACCESS EXCEPTION: If you are using Windows 7, you need to manually set the FOLDER permission for the GALNETEC folder to FULL ACCESS";
-
-                MessageBox.Show(sMsg);
+                MessageBox.Show("File ACCESS EXCEPTION: If you are using Windows 7, you need to manually set the FOLDER permission for the GALNETEC folder to FULL ACCESS");
                 return null;
             }
             catch (System.Security.SecurityException ex)
@@ -769,11 +765,7 @@ namespace RenvoZo
 
             if (checkBox38.Checked && comboBox8.Text.ToUpper().StartsWith("W STR"))
             {//W STR(INPUT STRING), ENCODE STRING AS 6-BIT STARTING 1:0, MUST PAD WITH ZERO IF NEEDED (PAD ON RIGHT END)
-                string STR;
-
-                STR = comboBox8.Text.Replace("\"", "").ToUpper();
-
-                MyReader.CMD[1] = mySixBitCompacting.BuildATATagWriteString(STR);
+                MyReader.CMD[1] = mySixBitCompacting.BuildATATagWriteString(comboBox8.Text.Replace("\"", "").ToUpper());
             }
 
             // Only a shortcut followed by a number from 0 to 32767 is expanded; other text is sent
@@ -781,11 +773,7 @@ namespace RenvoZo
             if (comboBox8.Text.StartsWith("WS") && ToInt16FromString(comboBox8.Text.Substring(2)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(2);
-                int iNoBytesOut = System.Convert.ToInt16(no_bytes_out); // "WS20
-
-                string s1 = CreateWriteString(iNoBytesOut * 2);
-
-                MyReader.CMD[1] = "W HEX(3:0," + no_bytes_out + ")=H" + s1;
+                MyReader.CMD[1] = "W HEX(3:0," + no_bytes_out + ")=H" + CreateWriteString(System.Convert.ToInt16(no_bytes_out) * 2);
 
                 // The text is replaced with the expanded command, so the StartsWith checks and the
                 // list entry below use the full WRITE form.
@@ -795,11 +783,7 @@ namespace RenvoZo
                 if (comboBox8.Text.StartsWith("FWS") && ToInt16FromString(comboBox8.Text.Substring(3)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(3);
-                int iNoBytesOut = System.Convert.ToInt16(no_bytes_out);
-
-                string s1 = CreateWriteString(iNoBytesOut * 2);
-
-                MyReader.CMD[1] = "WRITE" + " " + "FJBURSTWRITE" + " " + "HEX(3:0," + no_bytes_out + ")=H" + s1;
+                MyReader.CMD[1] = "WRITE" + " " + "FJBURSTWRITE" + " " + "HEX(3:0," + no_bytes_out + ")=H" + CreateWriteString(System.Convert.ToInt16(no_bytes_out) * 2);
 
                 comboBox8.Text = MyReader.CMD[1];
             }
@@ -822,8 +806,7 @@ namespace RenvoZo
             if (checkBox38.Checked && comboBox8.Text.ToUpper().StartsWith("R"))
             {
                 // Only reply 1 is decoded, and every "H" is removed, not just the prefix.
-                string encodedresp = RspMsgList[1].Replace("H", "");
-                MyReader.CMD[1] = mySixBitCompacting.DecodeATATagCode(encodedresp);
+                MyReader.CMD[1] = mySixBitCompacting.DecodeATATagCode(RspMsgList[1].Replace("H", ""));
 
                 listBox1.Items.Add("->" + MyReader.CMD[1]);
             }

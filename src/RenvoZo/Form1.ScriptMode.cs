@@ -618,8 +618,7 @@ namespace RenvoZo
                     {
                         // Commas inside a command become spaces because AttribList is
                         // comma-separated and is written into comma-separated log lines.
-                        string st_r = MyReader.CurrentCMD.Replace(",", " ");
-                        mySF.AttribList += st_r + ",";
+                        mySF.AttribList += MyReader.CurrentCMD.Replace(",", " ") + ",";
                     }
                     if (MyReader.CurrentCMD.StartsWith("CLOSE"))
                     {

@@ -792,7 +792,6 @@ namespace RenvoZo
             FileStream TagIDTempFilestream = null;
             StreamWriter TagIDTempStreamWriter = null;
             String TagCommissionIDLine;
-            String StrTemp;
             int HighestIndex;
             int MissingTagCount;
             int FileTagCount;
@@ -873,8 +872,7 @@ namespace RenvoZo
                     if (OldFormatFlag == false) //handle new file format, skip conversion, read append replace
                     {
 
-                        StrTemp = Items[2]; //get index in tag file of tag
-                        TagComissionArrayIndex = ToInt64FromString(StrTemp);
+                        TagComissionArrayIndex = ToInt64FromString(Items[2]); //get index in tag file of tag
                         if (TagComissionArrayIndex > HighestIndex)
                         {
                             HighestIndex = (Int32)TagComissionArrayIndex;

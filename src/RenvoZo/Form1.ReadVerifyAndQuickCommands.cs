@@ -910,7 +910,7 @@ namespace RenvoZo
             }
             else
             {
-                MaxCycleCount = ToInt16FromString(txt_MAX_CYCLES.Text.ToString());
+                MaxCycleCount = ToInt16FromString(txt_MAX_CYCLES.Text);
             }
 
             if (PrevTab != 2)
@@ -921,7 +921,7 @@ namespace RenvoZo
 
             if (txt_SM_LogIndex.Text.Length > 0)
             {
-                LogIndex = ToInt16FromString(txt_SM_LogIndex.Text.ToString());
+                LogIndex = ToInt16FromString(txt_SM_LogIndex.Text);
                 if (LogIndex <= 0)
                 {
                     LogIndex = 0;

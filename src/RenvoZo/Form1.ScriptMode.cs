@@ -56,7 +56,7 @@ namespace RenvoZo
                 {
                     // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
                     // matches ignore case and surrounding spaces.
-                    rd = sr.ReadLine().ToString().Trim().ToUpper();
+                    rd = sr.ReadLine().Trim().ToUpper();
                     // Lines starting with ";" are comments and are neither settings nor commands.
                     if (!rd.StartsWith(";"))
                     {  //get commands
@@ -533,7 +533,7 @@ namespace RenvoZo
             {
                 // Master lines are trimmed but not upper-cased, and the match below is exact and
                 // case-sensitive.
-                rdbuf = sr.ReadLine().ToString().Trim();
+                rdbuf = sr.ReadLine().Trim();
                 mtcount++;
                 if (mtcount == mt.Length)
                     Array.Resize(ref mt, mt.Length * 2);

@@ -141,7 +141,7 @@ namespace RenvoZo
                 // Each line is trimmed and upper-cased before matching, so keys match regardless
                 // of case and every value taken from the file is upper-case too, including free
                 // text such as write data and log comments.
-                sLine = aStreamReader.ReadLine().ToString().Trim().ToUpper();
+                sLine = aStreamReader.ReadLine().Trim().ToUpper();
                 // Only ATTRIB lines are queued as reader commands. DENSEREADERMODE and
                 // EPCC1G2PARAMETERS lines are kept out of the queue but can still fill GUI fields
                 // below.
@@ -834,7 +834,7 @@ namespace RenvoZo
                 while (!TagCommissionTagIDStreamReader.EndOfStream)
                 {
                     Items = null;
-                    TagCommissionIDLine = TagCommissionTagIDStreamReader.ReadLine().ToString().Trim().ToUpper();
+                    TagCommissionIDLine = TagCommissionTagIDStreamReader.ReadLine().Trim().ToUpper();
                     Items = ParseStringMsgDelSpace(TagCommissionIDLine);
                     // A line with fewer than three fields switches the loader to old-format
                     // handling for the rest of the file. The entries read before it, that line and

@@ -913,9 +913,9 @@ namespace RenvoZo
                 MaxCycleCount = ToInt16FromString(txt_MAX_CYCLES.Text);
             }
 
-            if (PrevTab != 2)
+            if (PrevTab != iTabPageMainScanTags)
             {
-                PrevTab = 2;
+                PrevTab = iTabPageMainScanTags;
                 TestCount = 0;
             }
 

@@ -233,7 +233,7 @@ namespace RenvoZo
                         LoadTagDataToRspList();
                     // The tab colour is only updated while the tag results tab is showing: green
                     // when this reader saw tags in this poll, yellow when it saw none.
-                    if (tabControl1.SelectedIndex == 2)
+                    if (tabControl1.SelectedIndex == iTabPageMainScanTags)
                     {   //this is the tag results tab...
                         // Turn on or off tab LED... 
                         if (MyReader.CurrentTagCount[RdrIndex] > 0)

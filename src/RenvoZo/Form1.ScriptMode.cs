@@ -20,9 +20,9 @@ namespace RenvoZo
             StreamReader sr = null;
             string rd = null;
             // Commands are stored from index 1 because CMDCount is incremented before each store,
-            // so s[0] stays unused and at most 999 command lines fit before the write goes out of
+            // so CMDLines[0] stays unused and at most 999 command lines fit before the write goes out of
             // range.
-            string[] s = new string[1000];
+            string[] CMDLines = new string[1000];
             int k = 0;
 
             // The grid is rebuilt before any line is read, so each load starts from an empty
@@ -136,26 +136,26 @@ namespace RenvoZo
                                                         {
                                                             //write all command strings to grid...
                                                             mySF.CMDCount++;
-                                                            s[mySF.CMDCount] = rd.ToUpper();
+                                                            CMDLines[mySF.CMDCount] = rd.ToUpper();
                                                             listView3.Items.Add(mySF.CMDCount.ToString());
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 // Grid rows are zero-based while CMDCount is
                                                                 // one-based, hence CMDCount - 1 for the row just
                                                                 // added.
                                                                 listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
                                                             }
 
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(CMDLines[mySF.CMDCount]);
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
                                                             }
@@ -163,22 +163,22 @@ namespace RenvoZo
                                                             // The third column starts at "0" and the fourth
                                                             // empty for every command.
                                                             listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
                                                             }
 
 
                                                             listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
                                                             }
@@ -204,7 +204,7 @@ namespace RenvoZo
             {
                 // Parsing runs only when at least one command was read; the setting indexes are
                 // passed so each command line can be split into its columns.
-                mySF.ParseScriptFile(s, mySF.iEPCIDINDEX, mySF.iANTENNAINDEX, mySF.iCOUNTINDEX, mySF.iTIMEINDEX);
+                mySF.ParseScriptFile(CMDLines, mySF.iEPCIDINDEX, mySF.iANTENNAINDEX, mySF.iCOUNTINDEX, mySF.iTIMEINDEX);
             }
         }
 

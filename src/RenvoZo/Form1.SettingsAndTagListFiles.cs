@@ -789,8 +789,8 @@ namespace RenvoZo
         {
             FileStream TagCommissionTagIDFilestream = null;
             StreamReader TagCommissionTagIDStreamReader = null;
-            FileStream TagIDTempFilestream = null;
-            StreamWriter TagIDTempStreamWriter = null;
+            FileStream TagIDOldFilestream = null;
+            StreamWriter TagIDOldStreamWriter = null;
             String TagCommissionIDLine;
             int HighestIndex;
             int MissingTagCount;
@@ -844,16 +844,16 @@ namespace RenvoZo
                         if (OldFormatFlag == false)
                         {
                             MessageBox.Show("Your taglist.txt file is invalid.  It will be renamed to: TagCommissionIDListOLD.txt so that data will not be lost.");
-                            TagIDTempFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDListOLD.txt", FileMode.Create);
-                            if (TagIDTempFilestream == null)
+                            TagIDOldFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDListOLD.txt", FileMode.Create);
+                            if (TagIDOldFilestream == null)
                             {
                                 TagCommissionTagIDStreamReader.Close();
                                 return; 
                             }
-                            TagIDTempStreamWriter = Open_StreamWriter(TagIDTempFilestream);
-                            if (TagIDTempStreamWriter == null)
+                            TagIDOldStreamWriter = Open_StreamWriter(TagIDOldFilestream);
+                            if (TagIDOldStreamWriter == null)
                             {
-                                TagIDTempFilestream.Close(); 
+                                TagIDOldFilestream.Close(); 
                                 TagCommissionTagIDStreamReader.Close();
                                 return;
                             }
@@ -861,7 +861,7 @@ namespace RenvoZo
                             for (i = 0; i <= HighestIndex; i++)
                             {
                                 if (TagCommissionIDList[i] != null)
-                                    TagIDTempStreamWriter.WriteLine(TagCommissionIDList[i]);
+                                    TagIDOldStreamWriter.WriteLine(TagCommissionIDList[i]);
                             }
                         }
                         // Entries read before the first short line are still in the array, but the
@@ -886,8 +886,8 @@ namespace RenvoZo
                     }
                     else //on case we caught convert old file to new format
                     {
-                        TagIDTempStreamWriter.WriteLine(TagCommissionIDLine);
-                        TagIDTempStreamWriter.Flush();
+                        TagIDOldStreamWriter.WriteLine(TagCommissionIDLine);
+                        TagIDOldStreamWriter.Flush();
                     }
                 }
                 TagCommissionTagIDStreamReader.Close();
@@ -896,9 +896,9 @@ namespace RenvoZo
                 // The list starts empty.
                 if (OldFormatFlag == true)
                 {
-                    TagIDTempStreamWriter.Flush();
-                    TagIDTempStreamWriter.Close();
-                    TagIDTempFilestream.Close();
+                    TagIDOldStreamWriter.Flush();
+                    TagIDOldStreamWriter.Close();
+                    TagIDOldFilestream.Close();
                     FileTagCount = 0;
                     File.Delete(AppCurrentDir + "TagCommissionIDList.txt");
                 }

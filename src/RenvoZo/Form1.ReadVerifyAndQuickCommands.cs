@@ -437,14 +437,12 @@ namespace RenvoZo
         /// </summary>
         public void button1_Click(object sender, System.EventArgs e)
         {
-            System.Drawing.Color sColor;
             int i;
 
             // In SetButtonStates, -1 leaves that control unchanged and 0 or 1 set it off or on.
             // Each slot stands for a fixed control.
             SetButtonStates(0, -1, -1, -1, -1, -1, -1, 0, -1, -1, -1, 0, -1, -1, -1, -1, -1, 0, -1, -1, 0, -1);
 
-            sColor = tabPage1.BackColor;
             tabPage1.BackColor = Color.Yellow;
             tabPage1.Refresh();
 

@@ -288,11 +288,9 @@ namespace RenvoZo
             int p = 0;
             int ret = 0;
             string MyTime;
-            string MyDate;
             string SaveRS = null;
             bool bIF = false;
 
-            MyDate = GetMyDateNow();
             MyTime = GetMyTimeNow();
 
             // Any command containing WRITEGPIO turns on timer7 in addition to being run below.
@@ -595,9 +593,8 @@ namespace RenvoZo
         private bool RunSFSetupCommands()
         {
             int i;
-            string MyDate, MyTime;
+            string MyTime;
 
-            MyDate = GetMyDateNow();
             MyTime = GetMyTimeNow();
 
             //reset attrib list before any prestartcmds are run...

@@ -20,9 +20,9 @@ namespace RenvoZo
             StreamReader sr = null;
             string rd = null;
             // Commands are stored from index 1 because CMDCount is incremented before each store,
-            // so s[0] stays unused and at most 999 command lines fit before the write goes out of
+            // so CMDLines[0] stays unused and at most 999 command lines fit before the write goes out of
             // range.
-            string[] s = new string[1000];
+            string[] CMDLines = new string[1000];
             int k = 0;
 
             // The grid is rebuilt before any line is read, so each load starts from an empty
@@ -56,7 +56,7 @@ namespace RenvoZo
                 {
                     // Every line is trimmed and upper-cased, so keyword tests and STARTCYCLE/STOPCYCLE
                     // matches ignore case and surrounding spaces.
-                    rd = sr.ReadLine().ToString().Trim().ToUpper();
+                    rd = sr.ReadLine().Trim().ToUpper();
                     // Lines starting with ";" are comments and are neither settings nor commands.
                     if (!rd.StartsWith(";"))
                     {  //get commands
@@ -136,26 +136,26 @@ namespace RenvoZo
                                                         {
                                                             //write all command strings to grid...
                                                             mySF.CMDCount++;
-                                                            s[mySF.CMDCount] = rd.ToUpper();
+                                                            CMDLines[mySF.CMDCount] = rd.ToUpper();
                                                             listView3.Items.Add(mySF.CMDCount.ToString());
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 // Grid rows are zero-based while CMDCount is
                                                                 // one-based, hence CMDCount - 1 for the row just
                                                                 // added.
                                                                 listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].BackColor = Color.Yellow;
                                                             }
 
-                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(s[mySF.CMDCount]);
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            listView3.Items[mySF.CMDCount - 1].SubItems.Add(CMDLines[mySF.CMDCount]);
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[1].BackColor = Color.Yellow;
                                                             }
@@ -163,22 +163,22 @@ namespace RenvoZo
                                                             // The third column starts at "0" and the fourth
                                                             // empty for every command.
                                                             listView3.Items[mySF.CMDCount - 1].SubItems.Add("0");
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[2].BackColor = Color.Yellow;
                                                             }
 
 
                                                             listView3.Items[mySF.CMDCount - 1].SubItems.Add("");
-                                                            if (s[mySF.CMDCount].Equals("STARTCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STARTCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
                                                             }
-                                                            if (s[mySF.CMDCount].Equals("STOPCYCLE"))
+                                                            if (CMDLines[mySF.CMDCount].Equals("STOPCYCLE"))
                                                             {
                                                                 listView3.Items[mySF.CMDCount - 1].SubItems[3].BackColor = Color.Yellow;
                                                             }
@@ -204,7 +204,7 @@ namespace RenvoZo
             {
                 // Parsing runs only when at least one command was read; the setting indexes are
                 // passed so each command line can be split into its columns.
-                mySF.ParseScriptFile(s, mySF.iEPCIDINDEX, mySF.iANTENNAINDEX, mySF.iCOUNTINDEX, mySF.iTIMEINDEX);
+                mySF.ParseScriptFile(CMDLines, mySF.iEPCIDINDEX, mySF.iANTENNAINDEX, mySF.iCOUNTINDEX, mySF.iTIMEINDEX);
             }
         }
 
@@ -233,7 +233,7 @@ namespace RenvoZo
                         LoadTagDataToRspList();
                     // The tab colour is only updated while the tag results tab is showing: green
                     // when this reader saw tags in this poll, yellow when it saw none.
-                    if (tabControl1.SelectedIndex == 2)
+                    if (tabControl1.SelectedIndex == iTabPageMainScanTags)
                     {   //this is the tag results tab...
                         // Turn on or off tab LED... 
                         if (MyReader.CurrentTagCount[RdrIndex] > 0)
@@ -288,11 +288,9 @@ namespace RenvoZo
             int p = 0;
             int ret = 0;
             string MyTime;
-            string MyDate;
             string SaveRS = null;
             bool bIF = false;
 
-            MyDate = GetMyDateNow();
             MyTime = GetMyTimeNow();
 
             // Any command containing WRITEGPIO turns on timer7 in addition to being run below.
@@ -533,7 +531,7 @@ namespace RenvoZo
             {
                 // Master lines are trimmed but not upper-cased, and the match below is exact and
                 // case-sensitive.
-                rdbuf = sr.ReadLine().ToString().Trim();
+                rdbuf = sr.ReadLine().Trim();
                 mtcount++;
                 if (mtcount == mt.Length)
                     Array.Resize(ref mt, mt.Length * 2);
@@ -595,9 +593,8 @@ namespace RenvoZo
         private bool RunSFSetupCommands()
         {
             int i;
-            string MyDate, MyTime;
+            string MyTime;
 
-            MyDate = GetMyDateNow();
             MyTime = GetMyTimeNow();
 
             //reset attrib list before any prestartcmds are run...
@@ -618,8 +615,7 @@ namespace RenvoZo
                     {
                         // Commas inside a command become spaces because AttribList is
                         // comma-separated and is written into comma-separated log lines.
-                        string st_r = MyReader.CurrentCMD.Replace(",", " ");
-                        mySF.AttribList += st_r + ",";
+                        mySF.AttribList += MyReader.CurrentCMD.Replace(",", " ") + ",";
                     }
                     if (MyReader.CurrentCMD.StartsWith("CLOSE"))
                     {

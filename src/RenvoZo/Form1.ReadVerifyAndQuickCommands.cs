@@ -345,11 +345,7 @@ namespace RenvoZo
             }
             catch (System.UnauthorizedAccessException)
             {
-                string sMsg = null;
-
-                sMsg = "File ACCESS EXCEPTION: If you are using Windows 7, you need to manually set the FOLDER permission for the GALNETEC folder to FULL ACCESS";
-
-                MessageBox.Show(sMsg);
+                MessageBox.Show("File ACCESS EXCEPTION: If you are using Windows 7, you need to manually set the FOLDER permission for the GALNETEC folder to FULL ACCESS");
                 return null;
             }
             catch (System.Security.SecurityException ex)
@@ -441,14 +437,12 @@ namespace RenvoZo
         /// </summary>
         public void button1_Click(object sender, System.EventArgs e)
         {
-            System.Drawing.Color sColor;
             int i;
 
             // In SetButtonStates, -1 leaves that control unchanged and 0 or 1 set it off or on.
             // Each slot stands for a fixed control.
             SetButtonStates(0, -1, -1, -1, -1, -1, -1, 0, -1, -1, -1, 0, -1, -1, -1, -1, -1, 0, -1, -1, 0, -1);
 
-            sColor = tabPage1.BackColor;
             tabPage1.BackColor = Color.Yellow;
             tabPage1.Refresh();
 
@@ -642,8 +636,8 @@ namespace RenvoZo
         /// </summary>
         private void LoadMyQuickCommandList()
         {
-            System.IO.FileStream tReaderSettingsFileStream = null;
-            System.IO.StreamReader tReaderTheSettingsFile = null;
+            System.IO.FileStream tQuickCmdFileStream = null;
+            System.IO.StreamReader tQuickCmdStreamReader = null;
             string Record = null;
             string FileName = AppCurrentDir + "UserQuickCmdList.txt";
 
@@ -654,25 +648,25 @@ namespace RenvoZo
                     comboBox8.Items.Clear();
                 }
 
-                tReaderSettingsFileStream = Open_FileStream(FileName, FileMode.Open);
-                if (tReaderSettingsFileStream == null)
+                tQuickCmdFileStream = Open_FileStream(FileName, FileMode.Open);
+                if (tQuickCmdFileStream == null)
                     return;
 
-                tReaderTheSettingsFile = Open_StreamReader(tReaderSettingsFileStream);
-                if (tReaderTheSettingsFile == null)
+                tQuickCmdStreamReader = Open_StreamReader(tQuickCmdFileStream);
+                if (tQuickCmdStreamReader == null)
                 {
-                    tReaderSettingsFileStream.Close();
+                    tQuickCmdFileStream.Close();
                     return;
                 }
 
-                while (!tReaderTheSettingsFile.EndOfStream)
+                while (!tQuickCmdStreamReader.EndOfStream)
                 {
-                    Record = tReaderTheSettingsFile.ReadLine();
+                    Record = tQuickCmdStreamReader.ReadLine();
                     comboBox8.Items.Add(Record.Trim().ToUpper());
                 }
 
-                tReaderTheSettingsFile.Close();
-                tReaderSettingsFileStream.Close();
+                tQuickCmdStreamReader.Close();
+                tQuickCmdFileStream.Close();
 
                 comboBox8.SelectedIndex = comboBox8.Items.Count - 1;
             }
@@ -702,17 +696,17 @@ namespace RenvoZo
 
             if (chk_SaveQuickCMDs.Checked && comboBox8.Items.Count > 0)
             {
-                System.IO.FileStream tRdrStatusFileStream = null;
-                System.IO.StreamWriter tRdrStatusStreamWriter = null;
+                System.IO.FileStream tQuickCmdFileStream = null;
+                System.IO.StreamWriter tQuickCmdStreamWriter = null;
 
-                tRdrStatusFileStream = Open_FileStream(sFile, FileMode.Create);
-                if (tRdrStatusFileStream == null)
+                tQuickCmdFileStream = Open_FileStream(sFile, FileMode.Create);
+                if (tQuickCmdFileStream == null)
                     return;
 
-                tRdrStatusStreamWriter = Open_StreamWriter(tRdrStatusFileStream);
-                if (tRdrStatusStreamWriter == null)
+                tQuickCmdStreamWriter = Open_StreamWriter(tQuickCmdFileStream);
+                if (tQuickCmdStreamWriter == null)
                 {
-                    tRdrStatusFileStream.Close();
+                    tQuickCmdFileStream.Close();
                     return;
                 }
 
@@ -721,13 +715,13 @@ namespace RenvoZo
                     // Each item is selected so that its text can be read from comboBox8.Text. The
                     // selection is left on the last item.
                     comboBox8.SelectedIndex = i;
-                    tRdrStatusStreamWriter.WriteLine(comboBox8.Text);
-                    tRdrStatusStreamWriter.Flush();
+                    tQuickCmdStreamWriter.WriteLine(comboBox8.Text);
+                    tQuickCmdStreamWriter.Flush();
                 }
 
-                tRdrStatusStreamWriter.Flush();
-                tRdrStatusStreamWriter.Close();
-                tRdrStatusFileStream.Close();
+                tQuickCmdStreamWriter.Flush();
+                tQuickCmdStreamWriter.Close();
+                tQuickCmdFileStream.Close();
             }
         }
 
@@ -769,11 +763,7 @@ namespace RenvoZo
 
             if (checkBox38.Checked && comboBox8.Text.ToUpper().StartsWith("W STR"))
             {//W STR(INPUT STRING), ENCODE STRING AS 6-BIT STARTING 1:0, MUST PAD WITH ZERO IF NEEDED (PAD ON RIGHT END)
-                string STR;
-
-                STR = comboBox8.Text.Replace("\"", "").ToUpper();
-
-                MyReader.CMD[1] = mySixBitCompacting.BuildATATagWriteString(STR);
+                MyReader.CMD[1] = mySixBitCompacting.BuildATATagWriteString(comboBox8.Text.Replace("\"", "").ToUpper());
             }
 
             // Only a shortcut followed by a number from 0 to 32767 is expanded; other text is sent
@@ -781,11 +771,7 @@ namespace RenvoZo
             if (comboBox8.Text.StartsWith("WS") && ToInt16FromString(comboBox8.Text.Substring(2)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(2);
-                int iNoBytesOut = System.Convert.ToInt16(no_bytes_out); // "WS20
-
-                string s1 = CreateWriteString(iNoBytesOut * 2);
-
-                MyReader.CMD[1] = "W HEX(3:0," + no_bytes_out + ")=H" + s1;
+                MyReader.CMD[1] = "W HEX(3:0," + no_bytes_out + ")=H" + CreateWriteString(System.Convert.ToInt16(no_bytes_out) * 2);
 
                 // The text is replaced with the expanded command, so the StartsWith checks and the
                 // list entry below use the full WRITE form.
@@ -795,11 +781,7 @@ namespace RenvoZo
                 if (comboBox8.Text.StartsWith("FWS") && ToInt16FromString(comboBox8.Text.Substring(3)) >= 0)
             {
                 string no_bytes_out = comboBox8.Text.Substring(3);
-                int iNoBytesOut = System.Convert.ToInt16(no_bytes_out);
-
-                string s1 = CreateWriteString(iNoBytesOut * 2);
-
-                MyReader.CMD[1] = "WRITE" + " " + "FJBURSTWRITE" + " " + "HEX(3:0," + no_bytes_out + ")=H" + s1;
+                MyReader.CMD[1] = "WRITE" + " " + "FJBURSTWRITE" + " " + "HEX(3:0," + no_bytes_out + ")=H" + CreateWriteString(System.Convert.ToInt16(no_bytes_out) * 2);
 
                 comboBox8.Text = MyReader.CMD[1];
             }
@@ -822,8 +804,7 @@ namespace RenvoZo
             if (checkBox38.Checked && comboBox8.Text.ToUpper().StartsWith("R"))
             {
                 // Only reply 1 is decoded, and every "H" is removed, not just the prefix.
-                string encodedresp = RspMsgList[1].Replace("H", "");
-                MyReader.CMD[1] = mySixBitCompacting.DecodeATATagCode(encodedresp);
+                MyReader.CMD[1] = mySixBitCompacting.DecodeATATagCode(RspMsgList[1].Replace("H", ""));
 
                 listBox1.Items.Add("->" + MyReader.CMD[1]);
             }
@@ -927,18 +908,18 @@ namespace RenvoZo
             }
             else
             {
-                MaxCycleCount = ToInt16FromString(txt_MAX_CYCLES.Text.ToString());
+                MaxCycleCount = ToInt16FromString(txt_MAX_CYCLES.Text);
             }
 
-            if (PrevTab != 2)
+            if (PrevTab != iTabPageMainScanTags)
             {
-                PrevTab = 2;
+                PrevTab = iTabPageMainScanTags;
                 TestCount = 0;
             }
 
             if (txt_SM_LogIndex.Text.Length > 0)
             {
-                LogIndex = ToInt16FromString(txt_SM_LogIndex.Text.ToString());
+                LogIndex = ToInt16FromString(txt_SM_LogIndex.Text);
                 if (LogIndex <= 0)
                 {
                     LogIndex = 0;

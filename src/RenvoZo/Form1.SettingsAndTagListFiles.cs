@@ -141,7 +141,7 @@ namespace RenvoZo
                 // Each line is trimmed and upper-cased before matching, so keys match regardless
                 // of case and every value taken from the file is upper-case too, including free
                 // text such as write data and log comments.
-                sLine = aStreamReader.ReadLine().ToString().Trim().ToUpper();
+                sLine = aStreamReader.ReadLine().Trim().ToUpper();
                 // Only ATTRIB lines are queued as reader commands. DENSEREADERMODE and
                 // EPCC1G2PARAMETERS lines are kept out of the queue but can still fill GUI fields
                 // below.
@@ -789,10 +789,9 @@ namespace RenvoZo
         {
             FileStream TagCommissionTagIDFilestream = null;
             StreamReader TagCommissionTagIDStreamReader = null;
-            FileStream TagIDTempFilestream = null;
-            StreamWriter TagIDTempStreamWriter = null;
+            FileStream TagIDOldFilestream = null;
+            StreamWriter TagIDOldStreamWriter = null;
             String TagCommissionIDLine;
-            String StrTemp;
             int HighestIndex;
             int MissingTagCount;
             int FileTagCount;
@@ -835,7 +834,7 @@ namespace RenvoZo
                 while (!TagCommissionTagIDStreamReader.EndOfStream)
                 {
                     Items = null;
-                    TagCommissionIDLine = TagCommissionTagIDStreamReader.ReadLine().ToString().Trim().ToUpper();
+                    TagCommissionIDLine = TagCommissionTagIDStreamReader.ReadLine().Trim().ToUpper();
                     Items = ParseStringMsgDelSpace(TagCommissionIDLine);
                     // A line with fewer than three fields switches the loader to old-format
                     // handling for the rest of the file. The entries read before it, that line and
@@ -845,16 +844,16 @@ namespace RenvoZo
                         if (OldFormatFlag == false)
                         {
                             MessageBox.Show("Your taglist.txt file is invalid.  It will be renamed to: TagCommissionIDListOLD.txt so that data will not be lost.");
-                            TagIDTempFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDListOLD.txt", FileMode.Create);
-                            if (TagIDTempFilestream == null)
+                            TagIDOldFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDListOLD.txt", FileMode.Create);
+                            if (TagIDOldFilestream == null)
                             {
                                 TagCommissionTagIDStreamReader.Close();
                                 return; 
                             }
-                            TagIDTempStreamWriter = Open_StreamWriter(TagIDTempFilestream);
-                            if (TagIDTempStreamWriter == null)
+                            TagIDOldStreamWriter = Open_StreamWriter(TagIDOldFilestream);
+                            if (TagIDOldStreamWriter == null)
                             {
-                                TagIDTempFilestream.Close(); 
+                                TagIDOldFilestream.Close(); 
                                 TagCommissionTagIDStreamReader.Close();
                                 return;
                             }
@@ -862,7 +861,7 @@ namespace RenvoZo
                             for (i = 0; i <= HighestIndex; i++)
                             {
                                 if (TagCommissionIDList[i] != null)
-                                    TagIDTempStreamWriter.WriteLine(TagCommissionIDList[i]);
+                                    TagIDOldStreamWriter.WriteLine(TagCommissionIDList[i]);
                             }
                         }
                         // Entries read before the first short line are still in the array, but the
@@ -873,8 +872,7 @@ namespace RenvoZo
                     if (OldFormatFlag == false) //handle new file format, skip conversion, read append replace
                     {
 
-                        StrTemp = Items[2]; //get index in tag file of tag
-                        TagComissionArrayIndex = ToInt64FromString(StrTemp);
+                        TagComissionArrayIndex = ToInt64FromString(Items[2]); //get index in tag file of tag
                         if (TagComissionArrayIndex > HighestIndex)
                         {
                             HighestIndex = (Int32)TagComissionArrayIndex;
@@ -888,8 +886,8 @@ namespace RenvoZo
                     }
                     else //on case we caught convert old file to new format
                     {
-                        TagIDTempStreamWriter.WriteLine(TagCommissionIDLine);
-                        TagIDTempStreamWriter.Flush();
+                        TagIDOldStreamWriter.WriteLine(TagCommissionIDLine);
+                        TagIDOldStreamWriter.Flush();
                     }
                 }
                 TagCommissionTagIDStreamReader.Close();
@@ -898,9 +896,9 @@ namespace RenvoZo
                 // The list starts empty.
                 if (OldFormatFlag == true)
                 {
-                    TagIDTempStreamWriter.Flush();
-                    TagIDTempStreamWriter.Close();
-                    TagIDTempFilestream.Close();
+                    TagIDOldStreamWriter.Flush();
+                    TagIDOldStreamWriter.Close();
+                    TagIDOldFilestream.Close();
                     FileTagCount = 0;
                     File.Delete(AppCurrentDir + "TagCommissionIDList.txt");
                 }
@@ -963,7 +961,7 @@ namespace RenvoZo
         {
 
             FileStream aFilestream = null;
-            StreamWriter aStreamReader = null;
+            StreamWriter aStreamWriter = null;
 
             //open append
             aFilestream = Open_FileStream(AppCurrentDir + "TagCommissionIDList.txt", FileMode.Append);
@@ -971,18 +969,18 @@ namespace RenvoZo
             {
                 return false; 
             }
-            aStreamReader = Open_StreamWriter(aFilestream);
-            if (aStreamReader == null)
+            aStreamWriter = Open_StreamWriter(aFilestream);
+            if (aStreamWriter == null)
             {
                 aFilestream.Close();
                 return false;
             }
             // The line is written as given. LoadTagCommissionTagIDList needs at least three
             // fields, with the index in the third, or it treats the file as old format.
-            aStreamReader.WriteLine(tID);
+            aStreamWriter.WriteLine(tID);
 
-            aStreamReader.Flush();
-            aStreamReader.Close();
+            aStreamWriter.Flush();
+            aStreamWriter.Close();
             aFilestream.Close();
 
             return true;

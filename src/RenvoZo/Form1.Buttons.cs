@@ -26,8 +26,8 @@ namespace RenvoZo
             int SetAttribStatus = 0;
             int iReaderIndex = 0;
             int iMaxColumns = 1;
-            string szTagItemCountArray = "";
-            int iGPIOOn = 0;
+            string szTagFields = "";
+            int iColumnIndex = 0;
             string szFilter = null;
 
 
@@ -313,30 +313,30 @@ namespace RenvoZo
                     }
                     if (this.chk_ANT.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "ANT ";
+                        szTagFields = szTagFields + "ANT ";
                         // Column indices are given in the order the options are checked, starting
                         // at 1 after the EPC column. For example, with only ANT and RSSI checked,
                         // ANT gets 1, RSSI gets 2 and iMaxColumns ends at 3.
-                        mySF.iANTENNAINDEX = ++iGPIOOn;
+                        mySF.iANTENNAINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     if (this.chk_TIME.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "TIME ";
-                        mySF.iTIMEINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "TIME ";
+                        mySF.iTIMEINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
 
                     if (this.chk_TAGID.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "TAGID ";
-                        mySF.iTIDINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "TAGID ";
+                        mySF.iTIDINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     if (this.chk_RSSI.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "RSSI ";
-                        mySF.iRSSIINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "RSSI ";
+                        mySF.iRSSIINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
 
@@ -360,7 +360,7 @@ namespace RenvoZo
                         bTime = false;
                         bAnt = true;
                         bRSSI = false;
-                        szTagItemCountArray = "ANT EPCID";
+                        szTagFields = "ANT EPCID";
                         mySF.iEPCIDINDEX = 2;
                         mySF.iANTENNAINDEX = 1;
                         mySF.iTIMEINDEX = 0;
@@ -381,7 +381,7 @@ namespace RenvoZo
                             // loop still starts the remaining readers.
                             try
                             {
-                                brdr[RdrIndex].StartReadingTags(szFilter, szTagItemCountArray, BRI.TagReportOptions.EVENTALL);
+                                brdr[RdrIndex].StartReadingTags(szFilter, szTagFields, BRI.TagReportOptions.EVENTALL);
                             }
                             catch (System.Exception)
                             {
@@ -389,7 +389,7 @@ namespace RenvoZo
                         }
                         else if (radio_CMD.Checked == false)
                         {
-                            brdr[RdrIndex].StartReadingTags(szFilter, szTagItemCountArray, BRI.TagReportOptions.EVENT);
+                            brdr[RdrIndex].StartReadingTags(szFilter, szTagFields, BRI.TagReportOptions.EVENT);
                         }
                     }
                     // Event mode returns here, so neither timer1 nor timer2 is started. Tags
@@ -403,32 +403,32 @@ namespace RenvoZo
                     MyReader.ReadMethod = "REPORT=NO";
                     if (this.chk_ANT.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "ANT ";
-                        mySF.iANTENNAINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "ANT ";
+                        mySF.iANTENNAINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     if (this.chk_TIME.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "TIME ";
-                        mySF.iTIMEINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "TIME ";
+                        mySF.iTIMEINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     if (this.chk_TAGID.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "TAGID ";
-                        mySF.iTIDINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "TAGID ";
+                        mySF.iTIDINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     if (this.chk_RSSI.Checked == true)
                     {
-                        szTagItemCountArray = szTagItemCountArray + "RSSI ";
-                        mySF.iRSSIINDEX = ++iGPIOOn;
+                        szTagFields = szTagFields + "RSSI ";
+                        mySF.iRSSIINDEX = ++iColumnIndex;
                         iMaxColumns++;
                     }
                     // Polled reporting always adds COUNT as the last column, after every optional
                     // field.
-                    szTagItemCountArray = szTagItemCountArray + "COUNT ";
-                    mySF.iCOUNTINDEX = ++iGPIOOn;
+                    szTagFields = szTagFields + "COUNT ";
+                    mySF.iCOUNTINDEX = ++iColumnIndex;
                     iMaxColumns++;
 
                     
@@ -455,7 +455,7 @@ namespace RenvoZo
                         RdrIndex = iReaderIndex;
                         if (radio_CMD.Checked == false)
                         {
-                            brdr[RdrIndex].StartReadingTags(szFilter, szTagItemCountArray, BRI.TagReportOptions.POLL);
+                            brdr[RdrIndex].StartReadingTags(szFilter, szTagFields, BRI.TagReportOptions.POLL);
                         }
                     }
                     // The countdown shown in txt_PollClock starts at the full poll interval, and

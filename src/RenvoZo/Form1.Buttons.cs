@@ -443,10 +443,9 @@ namespace RenvoZo
                     }
 
                     //Polling uses Timer2
-                    int iTemp = ToInt16FromString(txt_PollInterval.Text.ToString());
                     // Timer2 drives polling. A WinForms timer needs a positive interval, so the
                     // poll interval box must hold a value above zero.
-                    timer2.Interval = iTemp;
+                    timer2.Interval = ToInt16FromString(txt_PollInterval.Text);
 
                     myGrids.Grid1Setup(listView1, bAnt, bTime, bTID, bRSSI, bRDField, bWRField, bRNSI, bLRSSI, bLDELTA, bSNR, bMOVING, bMPS, bMPSTOL, bCHAN, bANGLE, bLANGLE, bFTIME, bLTIME, EPCGridWidth);
 
@@ -480,7 +479,7 @@ namespace RenvoZo
                 // Any mode that is not event or polled ends here, and timer1 issues the reads at
                 // the given interval.
                 MyReader.ReadMethod = "REPORT=DIRECT";
-                timer1.Interval = ToInt16FromString(txt_TimerInterval.Text.ToString());
+                timer1.Interval = ToInt16FromString(txt_TimerInterval.Text);
                 timer1.Enabled = true;
                 return;
             }
@@ -591,9 +590,9 @@ namespace RenvoZo
 
             MyReader.DataLoggingEnabled = false;
             timer3.Interval = 50;
-            if (PrevTab != 4)
+            if (PrevTab != iTabPageMainScriptFile)
             {
-                PrevTab = 4;
+                PrevTab = iTabPageMainScriptFile;
                 TestCount = 0;
             }
 

@@ -17,7 +17,7 @@ namespace RenvoZo
         private void btn_TagIndexGetList_Click(object sender, System.EventArgs e)
         {
             string inStr = null;
-            string[] TestData = new string[1000];
+            string[] TagIDs = new string[1000];
             int i = 0;
             FileStream mFileStream = null;
             StreamReader mStreamReader = null;
@@ -42,13 +42,13 @@ namespace RenvoZo
             {
                 // Lines are trimmed and upper-cased so tag IDs compare the same regardless of
                 // spacing or hex letter case.
-                inStr = mStreamReader.ReadLine().ToString().Trim().ToUpper();
+                inStr = mStreamReader.ReadLine().Trim().ToUpper();
                 i++;
                 // i is incremented before each store, so lines occupy slots 1 upward and slot 0
                 // stays empty. The array doubles when it is full, so a list of any length fits.
-                if (i == TestData.Length) { Array.Resize(ref TestData, TestData.Length * 2); }
-                TestData[i] = inStr;
-                listBox13.Items.Add(TestData[i]);
+                if (i == TagIDs.Length) { Array.Resize(ref TagIDs, TagIDs.Length * 2); }
+                TagIDs[i] = inStr;
+                listBox13.Items.Add(TagIDs[i]);
                 label74.Text = "Number of Tags loaded = " + i;
                 label74.Refresh();
             }
@@ -60,10 +60,7 @@ namespace RenvoZo
 
         private void button33_Click(object sender, System.EventArgs e)
         {
-            int UFields = 0;
-
-            UFields = ParseUserComments();
-            myGrids.Grid12Setup(listView12, UFields);
+            myGrids.Grid12Setup(listView12, ParseUserComments());
         }
 
         private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
@@ -403,7 +400,7 @@ namespace RenvoZo
 
                 iTargetCycles = 0;
                 if (txt_MAX_CYCLES.Text.Length == 0) { iTargetCycles = 0; }
-                else { iTargetCycles = ToInt16FromString(txt_MAX_CYCLES.Text.ToString()); }
+                else { iTargetCycles = ToInt16FromString(txt_MAX_CYCLES.Text); }
                 if (iTargetCycles > 0)
                 {
                     // RdrIndex still holds RStopInd from the loop above, so only the last reader's
@@ -770,7 +767,6 @@ namespace RenvoZo
         private void listView11_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listView11.SelectedItems.Count == 0) return;
-            Object selObj = listView11.SelectedItems[0].ToString();
             MessageBox.Show(listView11.SelectedItems[0].Text);
         }
 
@@ -805,8 +801,7 @@ namespace RenvoZo
 
         private void listView3_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            string L_str = e.Button.ToString();
-            if (L_str.Equals("Left"))
+            if (e.Button.ToString().Equals("Left"))
             {
                 // A left click opens the script file in Notepad. Any other button reloads the
                 // script.
@@ -986,13 +981,13 @@ namespace RenvoZo
         {
             // While a scan or a script run is active, the user cannot leave its tab. The selection
             // is forced back to tab 2 or tab 4.
-            if ((MyReader.ScanTagRunningState) && (PrevTab == 2) && (tabControl1.SelectedIndex != 2))
+            if ((MyReader.ScanTagRunningState) && (PrevTab == iTabPageMainScanTags) && (tabControl1.SelectedIndex != iTabPageMainScanTags))
             {
-                tabControl1.SelectedIndex = 2;
+                tabControl1.SelectedIndex = iTabPageMainScanTags;
             }
-            if (MyReader.ScriptModeRunningState && (PrevTab == 4) && (tabControl1.SelectedIndex != 4))
+            if (MyReader.ScriptModeRunningState && (PrevTab == iTabPageMainScriptFile) && (tabControl1.SelectedIndex != iTabPageMainScriptFile))
             {
-                tabControl1.SelectedIndex = 4;
+                tabControl1.SelectedIndex = iTabPageMainScriptFile;
             }
         }
     }

@@ -613,17 +613,17 @@ namespace RenvoZo
                 // Next(mc) returns 0 to RNDCMDCount. A result of 0 sends nothing this tick. For
                 // example, with 3 random commands, about one tick in four is idle. A new Random is
                 // created on every tick.
-                int num1 = rnd.Next(mc);
-                if (num1 > 0)
+                int iRandomCmd = rnd.Next(mc);
+                if (iRandomCmd > 0)
                 {
-                    mySF.RNDCMDCountList[num1]++;
-                    cmdString = mySF.RNDCMDList[num1, 1] + "\n";
+                    mySF.RNDCMDCountList[iRandomCmd]++;
+                    cmdString = mySF.RNDCMDList[iRandomCmd, 1] + "\n";
                     // Column 2 holds the 1-based grid row, converted to the 0-based listView3 row.
-                    mySF.GridIndex = ToInt16FromString(mySF.RNDCMDList[num1, 2]);
+                    mySF.GridIndex = ToInt16FromString(mySF.RNDCMDList[iRandomCmd, 2]);
                     mySF.GridIndex--;
-                    PostListView3Msg(mySF.GridIndex, System.Drawing.Color.LimeGreen, (mySF.RNDCMDCountList[num1].ToString()), "Running");
+                    PostListView3Msg(mySF.GridIndex, System.Drawing.Color.LimeGreen, (mySF.RNDCMDCountList[iRandomCmd].ToString()), "Running");
                     SendRNDCMD(cmdString);
-                    PostListView3Msg(mySF.GridIndex, System.Drawing.Color.White, mySF.RNDCMDCountList[num1].ToString(), "Running");
+                    PostListView3Msg(mySF.GridIndex, System.Drawing.Color.White, mySF.RNDCMDCountList[iRandomCmd].ToString(), "Running");
                 }
                 if (!UserPressedStop) { timer5.Enabled = true; }
             }

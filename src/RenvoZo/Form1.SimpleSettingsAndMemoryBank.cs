@@ -713,11 +713,9 @@ namespace RenvoZo
                 return;
             }
 
-            int ikk = iProgramLength;
             // Lengths must be whole 16-bit words. Convert.ToInt16 also rejects values above 32767
             // through the catch above.
-            int imod2 = ikk % 2;
-            if(imod2 != 0)
+            if(iProgramLength % 2 != 0)
             {
                 MessageBox.Show("Invalid write string length (bytes), must be an even number of bytes long");
                 txt_StringLen.Focus();
@@ -969,9 +967,7 @@ namespace RenvoZo
                 return;
             }
 
-            int ikk = iReadLength;
-            int imod2 = ikk % 2;
-            if (imod2 != 0)
+            if (iReadLength % 2 != 0)
             {
                 MessageBox.Show("Invalid write string length (bytes), must be an even number of bytes long");
                 txt_StringLen.Focus();

@@ -1121,13 +1121,13 @@ namespace RenvoZo
             if (File.Exists(sFileName))
             {
                 string str = null;
-                string[] sArray1 = null;
-                string[] sArray2 = new string[100];
-                string[] sArray3 = new string[100];
-                string[] sArray4 = new string[100];
+                string[] sFields = null;
+                string[] sNames = new string[100];
+                string[] sTIDs = new string[100];
+                string[] sDescriptions = new string[100];
                                
                 int iCount = 0;                
-                int iFistPrefix = 0;
+                int iFirstPrefix = 0;
                 int j;
 
                 FileStream file = Open_FileStream(sFileName, FileMode.Open);
@@ -1141,32 +1141,32 @@ namespace RenvoZo
                         // index 0 stays unused. The arrays double when they are full, so a file of
                         // any length fits.
                         iCount++;
-                        if (iCount == sArray2.Length)
+                        if (iCount == sNames.Length)
                         {
-                            Array.Resize(ref sArray2, iCount * 2);
-                            Array.Resize(ref sArray3, iCount * 2);
-                            Array.Resize(ref sArray4, iCount * 2);
+                            Array.Resize(ref sNames, iCount * 2);
+                            Array.Resize(ref sTIDs, iCount * 2);
+                            Array.Resize(ref sDescriptions, iCount * 2);
                         }
                     
                         //---Parse string line
-                        sArray1 = ParseStringMsgDelComma(str);
+                        sFields = ParseStringMsgDelComma(str);
 
-                        if (sArray1[0].Equals("PREFIX"))
+                        if (sFields[0].Equals("PREFIX"))
                         {   //---First "PREFIX" Starts at index 1
-                            // iFistPrefix keeps the file line number of the first PREFIX row. Rows
+                            // iFirstPrefix keeps the file line number of the first PREFIX row. Rows
                             // before it are whole model entries and rows from it onward are prefix
                             // entries, so the file must list every model row before any PREFIX row.
-                            if (iFistPrefix == 0)
+                            if (iFirstPrefix == 0)
                             {
-                                iFistPrefix = iCount;
+                                iFirstPrefix = iCount;
                             }
                         }                   
 
                         // Each line must split into at least three comma fields (name, TID or prefix,
                         // description). A shorter line throws here.
-                        sArray2[iCount] = sArray1[0];
-                        sArray3[iCount] = sArray1[1];
-                        sArray4[iCount] = sArray1[2]; 
+                        sNames[iCount] = sFields[0];
+                        sTIDs[iCount] = sFields[1];
+                        sDescriptions[iCount] = sFields[2]; 
                     }
                 }
                 finally
@@ -1175,25 +1175,25 @@ namespace RenvoZo
                     file.Close();
                 }
                 // With no PREFIX row every row is a model row.
-                if (iFistPrefix == 0)
+                if (iFirstPrefix == 0)
                 {
-                    iFistPrefix = iCount + 1;
+                    iFirstPrefix = iCount + 1;
                 }
 
                 if (iCount > 0)
                 {
                     //---Process Model Strings
-                    for (int i = 1; i < iFistPrefix; i++)
+                    for (int i = 1; i < iFirstPrefix; i++)
                     {
                         // A model row matches when the TID equals its value or begins with it. The
                         // first matching row in file order wins.
-                        if (sArray3[i].Equals(sTID) || sTID.StartsWith(sArray3[i]))
+                        if (sTIDs[i].Equals(sTID) || sTID.StartsWith(sTIDs[i]))
                         {
-                            sInfo = "Tag TID found: " + sTID + "\r\n" + sArray2[i] + " " + sArray4[i];
+                            sInfo = "Tag TID found: " + sTID + "\r\n" + sNames[i] + " " + sDescriptions[i];
                             //---Display data read if necessary - i.e. listbox or text display box.
                             listBox4.Items.Add("Tag TID found: ");
                             listBox4.Items.Add("->" + sTID);
-                            listBox4.Items.Add("->" + sArray2[i] + " " + sArray4[i]);
+                            listBox4.Items.Add("->" + sNames[i] + " " + sDescriptions[i]);
                                 
                             bFound = true;
                             break;
@@ -1205,15 +1205,15 @@ namespace RenvoZo
                     if (bFound == false)
                     {
                         //---Process Prefix Strings return TRUE if there is a match                            
-                        for (j = iFistPrefix; j <= iCount; j++)
+                        for (j = iFirstPrefix; j <= iCount; j++)
                         {
-                            if (sTID.StartsWith(sArray3[j]))
+                            if (sTID.StartsWith(sTIDs[j]))
                             {
-                                sInfo = "Tag TID found: " + sTID + "\r\n " + sArray4[j];
+                                sInfo = "Tag TID found: " + sTID + "\r\n " + sDescriptions[j];
                                 //---Display data read if necessary - i.e. listbox or text display box.
                                 listBox4.Items.Add("Tag TID found: ");
                                 listBox4.Items.Add("->" + sTID);
-                                listBox4.Items.Add("->" + sArray4[j]);
+                                listBox4.Items.Add("->" + sDescriptions[j]);
                                 bFound = true;
                                 break;
                             }

@@ -654,7 +654,7 @@ namespace RenvoZo
             int iProgramLengthAscii = 0;
             int iStartIndexValue = 0;
             
-        	string sHexPHLength = "";
+        	string sIndexValue = "";
             //--- Process the Index Tables First
             if (chk_ProgramLCCIT65.Checked == true)
             {
@@ -814,12 +814,12 @@ namespace RenvoZo
                     if (iProgramLengthAscii == 2)
                     {
                         //---Pad the Hex up to 4 chars
-                        sHexPHLength = iStartIndexValue.ToString().PadLeft(4, '0');
+                        sIndexValue = iStartIndexValue.ToString().PadLeft(4, '0');
                     }
                     if (iProgramLengthAscii == 4)
                     {
                         //---Pad the Hex up to 8 chars
-                        sHexPHLength = iStartIndexValue.ToString().PadLeft(8, '0');
+                        sIndexValue = iStartIndexValue.ToString().PadLeft(8, '0');
                     }
                 }
                 else
@@ -827,12 +827,12 @@ namespace RenvoZo
                     if (iProgramLengthAscii == 2)
                     {
                         //---Pad the Hex up to 4 chars
-                        sHexPHLength = iStartIndexValue.ToString("X4");
+                        sIndexValue = iStartIndexValue.ToString("X4");
                     }
                     if (iProgramLengthAscii == 4)
                     {
                         //---Pad the Hex up to 8 chars
-                        sHexPHLength = iStartIndexValue.ToString("X8");
+                        sIndexValue = iStartIndexValue.ToString("X8");
                     }
                 }
 
@@ -853,7 +853,7 @@ namespace RenvoZo
                
 
                 // Build the program command
-                sProgramEPC = sBankOffSet + sHexPHLength;
+                sProgramEPC = sBankOffSet + sIndexValue;
 
             }
 

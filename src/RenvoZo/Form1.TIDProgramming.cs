@@ -112,7 +112,7 @@ namespace RenvoZo
         {
           string WriteCmd;
           string RetMessage;
-          int NibbleCount = 0;
+          int iOKCount = 0;
           bool ErrFLAG = false;
           string ReadCmd;
           string ExcludeEPCID;
@@ -244,7 +244,7 @@ namespace RenvoZo
 
             if (myTIDProgramQT4Tags.bEPCEqualsTID == false)
             {
-              NibbleCount = 0;
+              iOKCount = 0;
               if (myTIDProgramQT4Tags.sEPC != null && myTIDProgramQT4Tags.sTID != null)
               {
                 if (myTIDProgramQT4Tags.sEPC != "" && myTIDProgramQT4Tags.sTID != "")
@@ -263,7 +263,7 @@ namespace RenvoZo
                   {
                     if (RspMsgList[i].IndexOf("WROK") >= 0)
                     {
-                      NibbleCount++;
+                      iOKCount++;
                     }
                     if (RspMsgList[i].IndexOf("PVERR") >= 0)
                     {
@@ -297,7 +297,7 @@ namespace RenvoZo
 
                 // Exactly one WROK is expected for the single tag. None or several means the write
                 // did not land on just this tag.
-                if (NibbleCount != 1)
+                if (iOKCount != 1)
                 {
                   myTIDProgramQT4Tags.bTagStatus = false;
                 }
@@ -357,7 +357,7 @@ namespace RenvoZo
       {
         string WriteCmd;
         string RetMessage;
-        int NibbleCount = 0;
+        int iOKCount = 0;
         bool bRetVal = false;
 
         // The password box is put in as it is; ProgramTIDCall does not check its length when auto
@@ -372,7 +372,7 @@ namespace RenvoZo
         {
           if (RspMsgList[i].IndexOf("WROK") >= 0)
           {
-            NibbleCount++;
+            iOKCount++;
           }
           else if (RspMsgList[i].IndexOf("PVERR") >= 0)
           {
@@ -405,9 +405,9 @@ namespace RenvoZo
         }
         // The password must be stored before protecting it; otherwise the protect would lock in
         // the old password.
-        if (NibbleCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
+        if (iOKCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
         {
-          NibbleCount = 0;
+          iOKCount = 0;
 
           // From here the tag is matched by EPCID, which after the write in ProgramTIDCall equals
           // the padded TID passed in as sEPC.
@@ -432,7 +432,7 @@ namespace RenvoZo
           }
           else if (RetMessage.IndexOf("LCKOK") >= 0)
           {
-            NibbleCount++;
+            iOKCount++;
             if (chk_ProgramTIDVerboseOFF.Checked == false)
             { PostMsgLV4("Password protected!"); }
             bRetVal = true;
@@ -461,16 +461,16 @@ namespace RenvoZo
           }
           groupBox12.Refresh();
 
-        }//if (NibbleCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
+        }//if (iOKCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
 
 
-        // NibbleCount is 1 here only when the password protect returned LCKOK, since it was reset
+        // iOKCount is 1 here only when the password protect returned LCKOK, since it was reset
         // to 0 before that step.
-        if (NibbleCount == 1)
+        if (iOKCount == 1)
         {
           if (bRetVal == true && myTIDProgramQT4Tags.bTagStatus == true)
           {
-            NibbleCount = 0;
+            iOKCount = 0;
             bRetVal = false;
             WriteCmd = "PROTECT ON HEX(1:4,12) WHERE EPCID=H" + sEPC + " PASSWORD=H" + txt_TIDTagPassword.Text.Trim();
 
@@ -493,7 +493,7 @@ namespace RenvoZo
             }
             else if (RetMessage.IndexOf("LCKOK") >= 0)
             {
-              NibbleCount++;
+              iOKCount++;
               if (chk_ProgramTIDVerboseOFF.Checked == false)
               { PostMsgLV4("EPC protected!"); }
               bRetVal = true;

@@ -715,7 +715,7 @@ namespace RenvoZo
       {
         string WriteCmd;
         string RetMessage;
-        string ExcludeEPCID;
+        string TagEPC;
         string ReadCmd;
         string SetTID = null;
         string SetAccPW = null;
@@ -724,12 +724,12 @@ namespace RenvoZo
         groupBox12.BackColor = Color.Yellow;
         groupBox12.Refresh();
 
-        ExcludeEPCID = null;
+        TagEPC = null;
         // Passing the password lets the read get the protected password bank. With a wrong
         // password the read comes back with a privilege error status.
         ReadCmd = "HEX(2:0,12) HEX(0:4,4) PASSWORD=H" + txt_TIDTagPassword.Text;
 
-        brdr[RdrIndex].Read(ExcludeEPCID, ReadCmd);
+        brdr[RdrIndex].Read(TagEPC, ReadCmd);
 
         if (brdr[RdrIndex].TagCount == 0)
         {
@@ -751,7 +751,7 @@ namespace RenvoZo
         {
           foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
           {
-            ExcludeEPCID = tag.ToString();
+            TagEPC = tag.ToString();
 
             if (tag.ToString().IndexOf("ANTFAULT") >= 0)
             {
@@ -805,7 +805,7 @@ namespace RenvoZo
           }
           if (chk_ProgramTIDVerboseOFF.Checked == false)
           {
-            PostMsgLV4("EPC: " + ExcludeEPCID + " TID: " + SetTID);
+            PostMsgLV4("EPC: " + TagEPC + " TID: " + SetTID);
           }
         }
 
@@ -868,8 +868,8 @@ namespace RenvoZo
 
         // Both results are ignored; the clear below is tried anyway, and the verify read decides
         // the outcome.
-        UnprotectEPC(ExcludeEPCID, SetAccPW);
-        UnprotectPassWord(ExcludeEPCID, SetAccPW);
+        UnprotectEPC(TagEPC, SetAccPW);
+        UnprotectPassWord(TagEPC, SetAccPW);
 
 
         WriteCmd = "W EPCID=HFF00000000000000000000FF HEX(0:4,4)=H00000000";
@@ -901,7 +901,7 @@ namespace RenvoZo
         {
           foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
           {
-            ExcludeEPCID = tag.ToString();
+            TagEPC = tag.ToString();
             if (tag.ToString().IndexOf("ANTFAULT") < 0)
             {
               if (tag.TagFields.ItemCount > 0)
@@ -925,7 +925,7 @@ namespace RenvoZo
 
           // The tag is taken as decommissioned only when exactly one tag reads back with this
           // fixed EPC and a zero password.
-          if (ExcludeEPCID.Equals("FF00000000000000000000FF") && SetAccPW.Equals("00000000"))
+          if (TagEPC.Equals("FF00000000000000000000FF") && SetAccPW.Equals("00000000"))
           {
             groupBox12.BackColor = Color.LimeGreen;
             groupBox12.Refresh();

@@ -628,7 +628,7 @@ namespace RenvoZo
 
         if (RetMessage.IndexOf("PWERR") >= 0)  //if password protection is on
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             PostMsgLV4("->PWERR FAILED!");
             PostMsgLV4("->Please try again");
@@ -645,7 +645,7 @@ namespace RenvoZo
         }
         else if (RetMessage.IndexOf("LCKOK") >= 0)
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             if (chk_ProgramTIDVerboseOFF.Checked == false)
             { PostMsgLV4("EPC unprotected"); }
@@ -665,7 +665,7 @@ namespace RenvoZo
         }
         else if (RetMessage.IndexOf("NOTAG") >= 0)
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             PostMsgLV4("No Tag Found");
             PostMsgLV4("Please try again.");
@@ -684,7 +684,7 @@ namespace RenvoZo
         }
         else
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             groupBox12.BackColor = Color.Red;
             groupBox12.Refresh();

@@ -19,11 +19,11 @@ namespace RenvoZo {
         //This method will save the last programmed LCCIT65 tag index value
         private void SaveLastLCCIT65TagIndexProgrammed()              
         {
-            string sInputFile;
-            sInputFile = this.AppCurrentDir + "LCCIT65LastTagIndex.txt";
+            string sIndexFile;
+            sIndexFile = this.AppCurrentDir + "LCCIT65LastTagIndex.txt";
 
             // FileMode.Create truncates, so the file holds only the latest index.
-            var outfile = new FileStream(sInputFile, FileMode.Create);
+            var outfile = new FileStream(sIndexFile, FileMode.Create);
             var sw = new StreamWriter(outfile);
             // Both callers save after the index has moved on to the next tag.
             sw.WriteLine((iLCCIT65TagIndex - 1).ToString());
@@ -36,7 +36,7 @@ namespace RenvoZo {
 
         private void GetLastIndexValue()
         {
-            long length=0;
+            long iIndex=0;
             string sInputFile;
 
             sInputFile = this.AppCurrentDir + "LCCIT65LastTagIndex.txt";
@@ -63,20 +63,20 @@ namespace RenvoZo {
             {
                 // Empty or unparsable content counts as 0, which shows the warning and starts at
                 // 1.
-                length = Convert.ToInt32(line);
+                iIndex = Convert.ToInt32(line);
             }
             catch (Exception)
             {
-                length = 0;
+                iIndex = 0;
             }
-            if (length == 0)
+            if (iIndex == 0)
             {
                 MessageBox.Show("Warning, no file found with last programmed index value!");
             }
             // Programming starts at the stored value plus one, so a file holding 41 starts at 42.
-            length += 1;
-            iLCCIT65TagIndex = length;
-            txt_StartIndexValue.Text = length.ToString();
+            iIndex += 1;
+            iLCCIT65TagIndex = iIndex;
+            txt_StartIndexValue.Text = iIndex.ToString();
         }
 
 

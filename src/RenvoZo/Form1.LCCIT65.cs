@@ -86,7 +86,6 @@ namespace RenvoZo {
             String AccessCommand = null;
             String SingulationCommandString = null;
             String ResponseMessage = null;
-            String TagID = "";
             String TagIDRead = null;
             String TagEPCProgrammed = null;
             string sTIDTagPassword = null;

@@ -1022,7 +1022,6 @@ namespace RenvoZo
         {
 
             int i;
-            int iLenPass = 0;
             int iAddr;
             int iLen;
             int iIndex;

@@ -112,7 +112,7 @@ namespace RenvoZo
         {
           string WriteCmd;
           string RetMessage;
-          int NibbleCount = 0;
+          int iOKCount = 0;
           bool ErrFLAG = false;
           string ReadCmd;
           string ExcludeEPCID;
@@ -244,7 +244,7 @@ namespace RenvoZo
 
             if (myTIDProgramQT4Tags.bEPCEqualsTID == false)
             {
-              NibbleCount = 0;
+              iOKCount = 0;
               if (myTIDProgramQT4Tags.sEPC != null && myTIDProgramQT4Tags.sTID != null)
               {
                 if (myTIDProgramQT4Tags.sEPC != "" && myTIDProgramQT4Tags.sTID != "")
@@ -263,7 +263,7 @@ namespace RenvoZo
                   {
                     if (RspMsgList[i].IndexOf("WROK") >= 0)
                     {
-                      NibbleCount++;
+                      iOKCount++;
                     }
                     if (RspMsgList[i].IndexOf("PVERR") >= 0)
                     {
@@ -297,7 +297,7 @@ namespace RenvoZo
 
                 // Exactly one WROK is expected for the single tag. None or several means the write
                 // did not land on just this tag.
-                if (NibbleCount != 1)
+                if (iOKCount != 1)
                 {
                   myTIDProgramQT4Tags.bTagStatus = false;
                 }
@@ -357,7 +357,7 @@ namespace RenvoZo
       {
         string WriteCmd;
         string RetMessage;
-        int NibbleCount = 0;
+        int iOKCount = 0;
         bool bRetVal = false;
 
         // The password box is put in as it is; ProgramTIDCall does not check its length when auto
@@ -372,7 +372,7 @@ namespace RenvoZo
         {
           if (RspMsgList[i].IndexOf("WROK") >= 0)
           {
-            NibbleCount++;
+            iOKCount++;
           }
           else if (RspMsgList[i].IndexOf("PVERR") >= 0)
           {
@@ -405,9 +405,9 @@ namespace RenvoZo
         }
         // The password must be stored before protecting it; otherwise the protect would lock in
         // the old password.
-        if (NibbleCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
+        if (iOKCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
         {
-          NibbleCount = 0;
+          iOKCount = 0;
 
           // From here the tag is matched by EPCID, which after the write in ProgramTIDCall equals
           // the padded TID passed in as sEPC.
@@ -432,7 +432,7 @@ namespace RenvoZo
           }
           else if (RetMessage.IndexOf("LCKOK") >= 0)
           {
-            NibbleCount++;
+            iOKCount++;
             if (chk_ProgramTIDVerboseOFF.Checked == false)
             { PostMsgLV4("Password protected!"); }
             bRetVal = true;
@@ -461,16 +461,16 @@ namespace RenvoZo
           }
           groupBox12.Refresh();
 
-        }//if (NibbleCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
+        }//if (iOKCount == 1 && myTIDProgramQT4Tags.bTagStatus == true)
 
 
-        // NibbleCount is 1 here only when the password protect returned LCKOK, since it was reset
+        // iOKCount is 1 here only when the password protect returned LCKOK, since it was reset
         // to 0 before that step.
-        if (NibbleCount == 1)
+        if (iOKCount == 1)
         {
           if (bRetVal == true && myTIDProgramQT4Tags.bTagStatus == true)
           {
-            NibbleCount = 0;
+            iOKCount = 0;
             bRetVal = false;
             WriteCmd = "PROTECT ON HEX(1:4,12) WHERE EPCID=H" + sEPC + " PASSWORD=H" + txt_TIDTagPassword.Text.Trim();
 
@@ -493,7 +493,7 @@ namespace RenvoZo
             }
             else if (RetMessage.IndexOf("LCKOK") >= 0)
             {
-              NibbleCount++;
+              iOKCount++;
               if (chk_ProgramTIDVerboseOFF.Checked == false)
               { PostMsgLV4("EPC protected!"); }
               bRetVal = true;
@@ -628,7 +628,7 @@ namespace RenvoZo
 
         if (RetMessage.IndexOf("PWERR") >= 0)  //if password protection is on
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             PostMsgLV4("->PWERR FAILED!");
             PostMsgLV4("->Please try again");
@@ -645,7 +645,7 @@ namespace RenvoZo
         }
         else if (RetMessage.IndexOf("LCKOK") >= 0)
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             if (chk_ProgramTIDVerboseOFF.Checked == false)
             { PostMsgLV4("EPC unprotected"); }
@@ -665,7 +665,7 @@ namespace RenvoZo
         }
         else if (RetMessage.IndexOf("NOTAG") >= 0)
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             PostMsgLV4("No Tag Found");
             PostMsgLV4("Please try again.");
@@ -684,7 +684,7 @@ namespace RenvoZo
         }
         else
         {
-          if (tabControl1.SelectedIndex == 0)
+          if (tabControl1.SelectedIndex == iTabPageMainTab)
           {
             groupBox12.BackColor = Color.Red;
             groupBox12.Refresh();
@@ -715,7 +715,7 @@ namespace RenvoZo
       {
         string WriteCmd;
         string RetMessage;
-        string ExcludeEPCID;
+        string TagEPC;
         string ReadCmd;
         string SetTID = null;
         string SetAccPW = null;
@@ -724,12 +724,12 @@ namespace RenvoZo
         groupBox12.BackColor = Color.Yellow;
         groupBox12.Refresh();
 
-        ExcludeEPCID = null;
+        TagEPC = null;
         // Passing the password lets the read get the protected password bank. With a wrong
         // password the read comes back with a privilege error status.
         ReadCmd = "HEX(2:0,12) HEX(0:4,4) PASSWORD=H" + txt_TIDTagPassword.Text;
 
-        brdr[RdrIndex].Read(ExcludeEPCID, ReadCmd);
+        brdr[RdrIndex].Read(TagEPC, ReadCmd);
 
         if (brdr[RdrIndex].TagCount == 0)
         {
@@ -751,7 +751,7 @@ namespace RenvoZo
         {
           foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
           {
-            ExcludeEPCID = tag.ToString();
+            TagEPC = tag.ToString();
 
             if (tag.ToString().IndexOf("ANTFAULT") >= 0)
             {
@@ -805,7 +805,7 @@ namespace RenvoZo
           }
           if (chk_ProgramTIDVerboseOFF.Checked == false)
           {
-            PostMsgLV4("EPC: " + ExcludeEPCID + " TID: " + SetTID);
+            PostMsgLV4("EPC: " + TagEPC + " TID: " + SetTID);
           }
         }
 
@@ -868,8 +868,8 @@ namespace RenvoZo
 
         // Both results are ignored; the clear below is tried anyway, and the verify read decides
         // the outcome.
-        UnprotectEPC(ExcludeEPCID, SetAccPW);
-        UnprotectPassWord(ExcludeEPCID, SetAccPW);
+        UnprotectEPC(TagEPC, SetAccPW);
+        UnprotectPassWord(TagEPC, SetAccPW);
 
 
         WriteCmd = "W EPCID=HFF00000000000000000000FF HEX(0:4,4)=H00000000";
@@ -901,7 +901,7 @@ namespace RenvoZo
         {
           foreach (Intermec.DataCollection.RFID.Tag tag in brdr[RdrIndex].Tags)
           {
-            ExcludeEPCID = tag.ToString();
+            TagEPC = tag.ToString();
             if (tag.ToString().IndexOf("ANTFAULT") < 0)
             {
               if (tag.TagFields.ItemCount > 0)
@@ -925,7 +925,7 @@ namespace RenvoZo
 
           // The tag is taken as decommissioned only when exactly one tag reads back with this
           // fixed EPC and a zero password.
-          if (ExcludeEPCID.Equals("FF00000000000000000000FF") && SetAccPW.Equals("00000000"))
+          if (TagEPC.Equals("FF00000000000000000000FF") && SetAccPW.Equals("00000000"))
           {
             groupBox12.BackColor = Color.LimeGreen;
             groupBox12.Refresh();

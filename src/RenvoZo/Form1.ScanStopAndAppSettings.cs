@@ -18,7 +18,7 @@ namespace RenvoZo
             this.timer11.Enabled = false;
             if (!this.bTagsPerSecondTest)
             {
-                if ((this.radio_Report_Event.Checked || this.radio_Report_NO.Checked ? 1 : (this.radio_Report_EventAll.Checked ? 1 : 0)) != 0)
+                if (this.radio_Report_Event.Checked || this.radio_Report_NO.Checked || this.radio_Report_EventAll.Checked)
                 {
                     if (this.MyReader.OpenReaderCount > 0)
                     {
@@ -47,23 +47,11 @@ namespace RenvoZo
                             {
                                 if (this.chk_DRM.Checked)
                                 {
-                                    StreamWriter wTagLog = myFiles.wTagLog[FileIndex];
-                                    int testCount = TestCount;
-                                    var str2 = MyReader.ReaderList[MyReader.TagIDRdrList[index], 2];
-                                    var str3 = MyReader.TagIDList[index];
-                                    string text1 = txt_IDTimeOut.Text;
-                                    string text2 = txt_AntTimeOut.Text;
-                                    wTagLog.Write(testCount + "," + index + "," + str2 + "," + str3 + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + text1 + "," + text2 + ",DRM=ON," + txt_SM_LogComments.Text + "\r\n");
+                                    myFiles.wTagLog[FileIndex].Write(TestCount + "," + index + "," + MyReader.ReaderList[MyReader.TagIDRdrList[index], 2] + "," + MyReader.TagIDList[index] + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + txt_IDTimeOut.Text + "," + txt_AntTimeOut.Text + ",DRM=ON," + txt_SM_LogComments.Text + "\r\n");
                                 }
                                 else
                                 {
-                                    StreamWriter wTagLog = myFiles.wTagLog[FileIndex];
-                                    int testCount = TestCount;
-                                    var str2 = MyReader.ReaderList[MyReader.TagIDRdrList[index], 2];
-                                    var str3 = MyReader.TagIDList[index];
-                                    string text1 = txt_IDTimeOut.Text;
-                                    string text2 = txt_AntTimeOut.Text;
-                                    wTagLog.Write(testCount + "," + index + "," + str2 + "," + str3 + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + text1 + "," + text2 + ",DRM=OFF," + txt_SM_LogComments.Text + "\r\n");
+                                    myFiles.wTagLog[FileIndex].Write(TestCount + "," + index + "," + MyReader.ReaderList[MyReader.TagIDRdrList[index], 2] + "," + MyReader.TagIDList[index] + "," + MyReader.TagIDCountList[index] + "," + MyReader.TagANTList[index] + "," + MyReader.TagDateStampList[index, 0] + "," + MyReader.TagDateStampList[index, 1] + "," + MyReader.TagTimeStampList[index, 0] + "," + MyReader.TagTimeStampList[index, 1] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + txt_IDTimeOut.Text + "," + txt_AntTimeOut.Text + ",DRM=OFF," + txt_SM_LogComments.Text + "\r\n");
                                 }
                             }
                             this.myFiles.wTagLog[this.FileIndex].Flush();
@@ -74,63 +62,11 @@ namespace RenvoZo
                             {
                                 if (this.chk_DRM.Checked)
                                 {
-                                    StreamWriter wsummaryLog = myFiles.wSummaryLog[FileIndex];
-                                    object[] objArray = new object[24];
-                                    objArray[0] = TestCount;
-                                    objArray[1] = ",";
-                                    objArray[2] = MyReader.ReaderList[index, 2];
-                                    objArray[3] = ",";
-                                    objArray[4] = MyReader.RdrTagCountList[index];
-                                    objArray[5] = ",";
-                                    objArray[6] = MyReader.ReadMethod;
-                                    objArray[7] = ",";
-                                    objArray[8] = txt_IDTries.Text;
-                                    objArray[9] = ",";
-                                    objArray[10] = txt_AntTries.Text;
-                                    objArray[11] = ",";
-                                    objArray[12] = txt_InitialQ.Text;
-                                    objArray[13] = ",";
-                                    objArray[14] = txt_FieldStrength.Text;
-                                    objArray[15] = ",";
-                                    objArray[16] = cmb_Session.SelectedIndex;
-                                    objArray[17] = ",";
-                                    objArray[18] = txt_IDTimeOut.Text;
-                                    objArray[19] = ",";
-                                    objArray[20] = txt_AntTimeOut.Text;
-                                    objArray[21] = ",DRM=ON,";
-                                    objArray[22] = txt_SM_LogComments.Text;
-                                    objArray[23] = "\r\n";
-                                    wsummaryLog.Write(string.Concat(objArray));
+                                    myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.ReaderList[index, 2] + "," + MyReader.RdrTagCountList[index] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + txt_IDTimeOut.Text + "," + txt_AntTimeOut.Text + ",DRM=ON," + txt_SM_LogComments.Text + "\r\n");
                                 }
                                 else
                                 {
-                                    StreamWriter wsummaryLog = myFiles.wSummaryLog[FileIndex];
-                                    object[] objArray = new object[24];
-                                    objArray[0] = TestCount;
-                                    objArray[1] = ",";
-                                    objArray[2] = MyReader.ReaderList[index, 2];
-                                    objArray[3] = ",";
-                                    objArray[4] = MyReader.RdrTagCountList[index];
-                                    objArray[5] = ",";
-                                    objArray[6] = MyReader.ReadMethod;
-                                    objArray[7] = ",";
-                                    objArray[8] = txt_IDTries.Text;
-                                    objArray[9] = ",";
-                                    objArray[10] = txt_AntTries.Text;
-                                    objArray[11] = ",";
-                                    objArray[12] = txt_InitialQ.Text;
-                                    objArray[13] = ",";
-                                    objArray[14] = txt_FieldStrength.Text;
-                                    objArray[15] = ",";
-                                    objArray[16] = cmb_Session.SelectedIndex;
-                                    objArray[17] = ",";
-                                    objArray[18] = txt_IDTimeOut.Text;
-                                    objArray[19] = ",";
-                                    objArray[20] = txt_AntTimeOut.Text;
-                                    objArray[21] = ",DRM=OFF,";
-                                    objArray[22] = txt_SM_LogComments.Text;
-                                    objArray[23] = "\r\n";
-                                    wsummaryLog.Write(string.Concat(objArray));
+                                    myFiles.wSummaryLog[FileIndex].Write(TestCount + "," + MyReader.ReaderList[index, 2] + "," + MyReader.RdrTagCountList[index] + "," + MyReader.ReadMethod + "," + txt_IDTries.Text + "," + txt_AntTries.Text + "," + txt_InitialQ.Text + "," + txt_FieldStrength.Text + "," + cmb_Session.SelectedIndex + "," + txt_IDTimeOut.Text + "," + txt_AntTimeOut.Text + ",DRM=OFF," + txt_SM_LogComments.Text + "\r\n");
                                 }
                             }
                             this.myFiles.wSummaryLog[this.FileIndex].Flush();
@@ -141,7 +77,7 @@ namespace RenvoZo
             }
             if (this.tabControl1.SelectedIndex == this.iTabPageMainScanTags)
             {
-                this.listBox3.Items.Add((object)"Stopped");
+                this.listBox3.Items.Add("Stopped");
                 this.tabPage3.BackColor = this.BC;
             }
             this.MyReader.ScriptModeRunningState = false;
@@ -153,15 +89,14 @@ namespace RenvoZo
             if (this.chk_Hidden_VerifyList.Checked)
             {
                 int num1 = Convert.ToInt16(this.txt_Hidden_TotalTags.Text);
-                string[] strArray1 = (string[])null;
+                string[] strArray1 = null;
                 string[,] strArray2 = new string[200, 5];
-                string s1 = (string)null;
-                string s2 = ",";
-                char[] charArray = s2.ToCharArray();
+                string s1 = null;
+                char[] charArray = ",".ToCharArray();
                 string path = "InventoryList" + this.txt_Hidden_TotalTags.Text.Trim() + ".csv";
                 if (File.Exists(path))
                 {
-                    FileStream fileStream = (FileStream)null;
+                    FileStream fileStream = null;
                     try
                     {
                         fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
@@ -171,7 +106,7 @@ namespace RenvoZo
                         MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
                         return;
                     }
-                    StreamReader reader = new StreamReader((Stream)fileStream);
+                    StreamReader reader = new StreamReader(fileStream);
                     num = 0;
                     while (!reader.EndOfStream)
                     {
@@ -186,7 +121,7 @@ namespace RenvoZo
                     reader.Close();
                     fileStream.Close();
                 }
-                FileStream fileStream1 = (FileStream)null;
+                FileStream fileStream1 = null;
                 string path1 = "SingleReadTagsList.csv";
                 try
                 {
@@ -197,8 +132,8 @@ namespace RenvoZo
                     MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
                     return;
                 }
-                StreamWriter streamWriter2 = new StreamWriter((Stream)fileStream1);
-                FileStream fileStream2 = (FileStream)null;
+                StreamWriter streamWriter2 = new StreamWriter(fileStream1);
+                FileStream fileStream2 = null;
                 string path2 = "MissedTagsList.csv";
                 try
                 {
@@ -211,22 +146,22 @@ namespace RenvoZo
                     fileStream1.Close();
                     return;
                 }
-                StreamWriter streamWriter4 = new StreamWriter((Stream)fileStream2);
+                StreamWriter streamWriter4 = new StreamWriter(fileStream2);
                 streamWriter2.WriteLine("new test");
                 streamWriter2.Flush();
                 streamWriter4.WriteLine("new test");
                 streamWriter4.Flush();
-                string s3 = (string)null;
+                string s3 = null;
                 bool flag1 = false;
                 bool flag2 = false;
                 int num2 = 0;
                 int num3 = 0;
                 int num4 = 0;
                 int num5 = 0;
-                string str5 = (string)null;
-                string str6 = (string)null;
-                string str7 = (string)null;
-                string str2 = "Total Tags Read = " + (object)MyReader.TagCount + "\r\n\r\n";
+                string str5 = null;
+                string str6 = null;
+                string str7 = null;
+                string str2 = "Total Tags Read = " + MyReader.TagCount + "\r\n\r\n";
                 if (MyReader.TagCount > 0)
                 {
                     for (int index = 1; index <= num1; ++index)
@@ -237,7 +172,7 @@ namespace RenvoZo
                             flag2 = false;
                             try
                             {
-                                num = (int)Convert.ToInt16(MyReader.TagIDList[index1].ToString().Substring(0, 2));
+                                num = Convert.ToInt16(MyReader.TagIDList[index1].Substring(0, 2));
                             }
                             catch (Exception)
                             {
@@ -248,11 +183,11 @@ namespace RenvoZo
                                 if (MyReader.TagIDCountList[index1] == 1 && this.chk_Hidden_Singles.Checked)
                                 {
                                     ++num2;
-                                    str5 = str5 + "Single Read: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                    str5 = str5 + "Single Read: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
                                     streamWriter2.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + "," + this.txt_SM_LogComments.Text);
                                     streamWriter2.Flush();
                                 }
-                                str2 = str2 + "Tag: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                str2 = str2 + "Tag: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
                                 flag1 = true;
                                 break;
                             }
@@ -263,12 +198,12 @@ namespace RenvoZo
                             if ("I".Equals(strArray2[index, 2]))
                             {
                                 ++num4;
-                                str6 = str6 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                str6 = str6 + "Miss: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
                             }
                             if ("C".Equals(strArray2[index, 2]))
                             {
                                 ++num5;
-                                str7 = str7 + "Miss: " + (object)index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                str7 = str7 + "Miss: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
                             }
                             streamWriter4.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + ",Description: " + strArray2[index, 3] + "," + this.txt_SM_LogComments.Text);
                             streamWriter4.Flush();
@@ -278,20 +213,20 @@ namespace RenvoZo
                     {
                         if (this.chk_Hidden_CaseLevelOnly.Checked)
                         {
-                            s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nSingle Tags = " + (object)num2 + "\r\nSingle List:\r\n" + str5;
+                            s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nSingle Tags = " + num2 + "\r\nSingle List:\r\n" + str5;
                         }
                         else
                         {
-                            s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\nTotal Missed Item Tags = " + (object)num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6 + "\r\n\r\nSingle Tags = " + (object)num2 + "\r\nSingle List:\r\n" + str5;
+                            s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\nTotal Missed Item Tags = " + num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6 + "\r\n\r\nSingle Tags = " + num2 + "\r\nSingle List:\r\n" + str5;
                         }
                     }
                     else if (this.chk_Hidden_CaseLevelOnly.Checked)
                     {
-                        s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\n\r\nCase Tags:\r\n" + str7;
+                        s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\n\r\nCase Tags:\r\n" + str7;
                     }
                     else
                     {
-                        s3 = "Total Missed Tags: " + (object)num3 + "\r\nTotal Missed Case Tags = " + (object)num5 + "\r\nTotal Missed Item Tags = " + (object)num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6;
+                        s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\nTotal Missed Item Tags = " + num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6;
                     }
                     if (num5 == 0 && this.chk_Hidden_CaseLevelOnly.Checked)
                         this.QuickCommandSound.Play();

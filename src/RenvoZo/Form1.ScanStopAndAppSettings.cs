@@ -12,7 +12,7 @@ namespace RenvoZo
     {
         private void StopReadingCycle()
         {
-            int num = 0;
+            int tagNumber = 0;
             this.timer1.Enabled = false;
             this.timer2.Enabled = false;
             this.timer11.Enabled = false;
@@ -88,10 +88,10 @@ namespace RenvoZo
             this.SetButtonStates(-1, 1, -1, -1, 1, 0, -1, -1, 1, 0, 1, -1, -1, -1, -1, -1, -1, 1, 1, -1, 1, 1);
             if (this.chk_Hidden_VerifyList.Checked)
             {
-                int num1 = Convert.ToInt16(this.txt_Hidden_TotalTags.Text);
-                string[] strArray1 = null;
-                string[,] strArray2 = new string[200, 5];
-                string s1 = null;
+                int totalTags = Convert.ToInt16(this.txt_Hidden_TotalTags.Text);
+                string[] lineFields = null;
+                string[,] inventoryList = new string[200, 5];
+                string inventoryLine = null;
                 char[] charArray = ",".ToCharArray();
                 string path = "InventoryList" + this.txt_Hidden_TotalTags.Text.Trim() + ".csv";
                 if (File.Exists(path))
@@ -107,147 +107,147 @@ namespace RenvoZo
                         return;
                     }
                     StreamReader reader = new StreamReader(fileStream);
-                    num = 0;
+                    tagNumber = 0;
                     while (!reader.EndOfStream)
                     {
-                        ++num;
-                        s1 = reader.ReadLine();
-                        strArray1 = (s1 + ",,,").Split(charArray);
-                        strArray2[num, 0] = strArray1[0];
-                        strArray2[num, 1] = strArray1[1];
-                        strArray2[num, 2] = strArray1[2];
-                        strArray2[num, 3] = strArray1[3];
+                        ++tagNumber;
+                        inventoryLine = reader.ReadLine();
+                        lineFields = (inventoryLine + ",,,").Split(charArray);
+                        inventoryList[tagNumber, 0] = lineFields[0];
+                        inventoryList[tagNumber, 1] = lineFields[1];
+                        inventoryList[tagNumber, 2] = lineFields[2];
+                        inventoryList[tagNumber, 3] = lineFields[3];
                     }
                     reader.Close();
                     fileStream.Close();
                 }
-                FileStream fileStream1 = null;
-                string path1 = "SingleReadTagsList.csv";
+                FileStream singlesStream = null;
+                string singlesPath = "SingleReadTagsList.csv";
                 try
                 {
-                    fileStream1 = new FileStream(path1, FileMode.Append, FileAccess.Write);
+                    singlesStream = new FileStream(singlesPath, FileMode.Append, FileAccess.Write);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
                     return;
                 }
-                StreamWriter streamWriter2 = new StreamWriter(fileStream1);
-                FileStream fileStream2 = null;
-                string path2 = "MissedTagsList.csv";
+                StreamWriter singlesWriter = new StreamWriter(singlesStream);
+                FileStream missedStream = null;
+                string missedPath = "MissedTagsList.csv";
                 try
                 {
-                    fileStream2 = new FileStream(path2, FileMode.Append, FileAccess.Write);
+                    missedStream = new FileStream(missedPath, FileMode.Append, FileAccess.Write);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show("Invalid Directory for saving settings: " + ex.ToString());
-                    streamWriter2.Close();
-                    fileStream1.Close();
+                    singlesWriter.Close();
+                    singlesStream.Close();
                     return;
                 }
-                StreamWriter streamWriter4 = new StreamWriter(fileStream2);
-                streamWriter2.WriteLine("new test");
-                streamWriter2.Flush();
-                streamWriter4.WriteLine("new test");
-                streamWriter4.Flush();
-                string s3 = null;
-                bool flag1 = false;
-                bool flag2 = false;
-                int num2 = 0;
-                int num3 = 0;
-                int num4 = 0;
-                int num5 = 0;
-                string str5 = null;
-                string str6 = null;
-                string str7 = null;
-                string str2 = "Total Tags Read = " + MyReader.TagCount + "\r\n\r\n";
+                StreamWriter missedWriter = new StreamWriter(missedStream);
+                singlesWriter.WriteLine("new test");
+                singlesWriter.Flush();
+                missedWriter.WriteLine("new test");
+                missedWriter.Flush();
+                string missedReport = null;
+                bool tagFound = false;
+                bool badTagNumber = false;
+                int singleCount = 0;
+                int missedCount = 0;
+                int missedItemCount = 0;
+                int missedCaseCount = 0;
+                string singleList = null;
+                string missedItemList = null;
+                string missedCaseList = null;
+                string palletList = "Total Tags Read = " + MyReader.TagCount + "\r\n\r\n";
                 if (MyReader.TagCount > 0)
                 {
-                    for (int index = 1; index <= num1; ++index)
+                    for (int index = 1; index <= totalTags; ++index)
                     {
-                        flag1 = false;
+                        tagFound = false;
                         for (int index1 = 1; index1 <= MyReader.TagCount; ++index1)
                         {
-                            flag2 = false;
+                            badTagNumber = false;
                             try
                             {
-                                num = Convert.ToInt16(MyReader.TagIDList[index1].Substring(0, 2));
+                                tagNumber = Convert.ToInt16(MyReader.TagIDList[index1].Substring(0, 2));
                             }
                             catch (Exception)
                             {
-                                flag2 = true;
+                                badTagNumber = true;
                             }
-                            if (!flag2 && index == num)
+                            if (!badTagNumber && index == tagNumber)
                             {
                                 if (MyReader.TagIDCountList[index1] == 1 && this.chk_Hidden_Singles.Checked)
                                 {
-                                    ++num2;
-                                    str5 = str5 + "Single Read: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
-                                    streamWriter2.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + "," + this.txt_SM_LogComments.Text);
-                                    streamWriter2.Flush();
+                                    ++singleCount;
+                                    singleList = singleList + "Single Read: " + index + " Box: " + inventoryList[index, 1] + " Description: " + inventoryList[index, 3] + "\r\n";
+                                    singlesWriter.WriteLine(index + ",Box: " + inventoryList[index, 1] + ",Type: " + inventoryList[index, 2] + "," + this.txt_SM_LogComments.Text);
+                                    singlesWriter.Flush();
                                 }
-                                str2 = str2 + "Tag: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
-                                flag1 = true;
+                                palletList = palletList + "Tag: " + index + " Box: " + inventoryList[index, 1] + " Description: " + inventoryList[index, 3] + "\r\n";
+                                tagFound = true;
                                 break;
                             }
                         }
-                        if (!flag1 && (this.chk_UseFilters.Checked && "C".Equals(strArray2[index, 2]) || !this.chk_UseFilters.Checked))
+                        if (!tagFound && (this.chk_UseFilters.Checked && "C".Equals(inventoryList[index, 2]) || !this.chk_UseFilters.Checked))
                         {
-                            ++num3;
-                            if ("I".Equals(strArray2[index, 2]))
+                            ++missedCount;
+                            if ("I".Equals(inventoryList[index, 2]))
                             {
-                                ++num4;
-                                str6 = str6 + "Miss: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                ++missedItemCount;
+                                missedItemList = missedItemList + "Miss: " + index + " Box: " + inventoryList[index, 1] + " Description: " + inventoryList[index, 3] + "\r\n";
                             }
-                            if ("C".Equals(strArray2[index, 2]))
+                            if ("C".Equals(inventoryList[index, 2]))
                             {
-                                ++num5;
-                                str7 = str7 + "Miss: " + index + " Box: " + strArray2[index, 1] + " Description: " + strArray2[index, 3] + "\r\n";
+                                ++missedCaseCount;
+                                missedCaseList = missedCaseList + "Miss: " + index + " Box: " + inventoryList[index, 1] + " Description: " + inventoryList[index, 3] + "\r\n";
                             }
-                            streamWriter4.WriteLine(index + ",Box: " + strArray2[index, 1] + ",Type: " + strArray2[index, 2] + ",Description: " + strArray2[index, 3] + "," + this.txt_SM_LogComments.Text);
-                            streamWriter4.Flush();
+                            missedWriter.WriteLine(index + ",Box: " + inventoryList[index, 1] + ",Type: " + inventoryList[index, 2] + ",Description: " + inventoryList[index, 3] + "," + this.txt_SM_LogComments.Text);
+                            missedWriter.Flush();
                         }
                     }
                     if (this.chk_Hidden_Singles.Checked)
                     {
                         if (this.chk_Hidden_CaseLevelOnly.Checked)
                         {
-                            s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nSingle Tags = " + num2 + "\r\nSingle List:\r\n" + str5;
+                            missedReport = "Total Missed Tags: " + missedCount + "\r\nTotal Missed Case Tags = " + missedCaseCount + "\r\n\r\nCase Tags:\r\n" + missedCaseList + "\r\n\r\nSingle Tags = " + singleCount + "\r\nSingle List:\r\n" + singleList;
                         }
                         else
                         {
-                            s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\nTotal Missed Item Tags = " + num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6 + "\r\n\r\nSingle Tags = " + num2 + "\r\nSingle List:\r\n" + str5;
+                            missedReport = "Total Missed Tags: " + missedCount + "\r\nTotal Missed Case Tags = " + missedCaseCount + "\r\nTotal Missed Item Tags = " + missedItemCount + "\r\n\r\nCase Tags:\r\n" + missedCaseList + "\r\n\r\nItem Tags:\r\n" + missedItemList + "\r\n\r\nSingle Tags = " + singleCount + "\r\nSingle List:\r\n" + singleList;
                         }
                     }
                     else if (this.chk_Hidden_CaseLevelOnly.Checked)
                     {
-                        s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\n\r\nCase Tags:\r\n" + str7;
+                        missedReport = "Total Missed Tags: " + missedCount + "\r\nTotal Missed Case Tags = " + missedCaseCount + "\r\n\r\nCase Tags:\r\n" + missedCaseList;
                     }
                     else
                     {
-                        s3 = "Total Missed Tags: " + num3 + "\r\nTotal Missed Case Tags = " + num5 + "\r\nTotal Missed Item Tags = " + num4 + "\r\n\r\nCase Tags:\r\n" + str7 + "\r\n\r\nItem Tags:\r\n" + str6;
+                        missedReport = "Total Missed Tags: " + missedCount + "\r\nTotal Missed Case Tags = " + missedCaseCount + "\r\nTotal Missed Item Tags = " + missedItemCount + "\r\n\r\nCase Tags:\r\n" + missedCaseList + "\r\n\r\nItem Tags:\r\n" + missedItemList;
                     }
-                    if (num5 == 0 && this.chk_Hidden_CaseLevelOnly.Checked)
+                    if (missedCaseCount == 0 && this.chk_Hidden_CaseLevelOnly.Checked)
                         this.QuickCommandSound.Play();
-                    if (num5 > 0 && this.chk_Hidden_CaseLevelOnly.Checked)
+                    if (missedCaseCount > 0 && this.chk_Hidden_CaseLevelOnly.Checked)
                         this.CriticalErrorSound.Play();
-                    if (num5 == 0 && num4 == 0 && !this.chk_Hidden_CaseLevelOnly.Checked)
+                    if (missedCaseCount == 0 && missedItemCount == 0 && !this.chk_Hidden_CaseLevelOnly.Checked)
                         this.QuickCommandSound.Play();
-                    if (num5 > 0 || num4 > 0)
+                    if (missedCaseCount > 0 || missedItemCount > 0)
                     {
                         if (!this.chk_Hidden_CaseLevelOnly.Checked)
                             this.CriticalErrorSound.Play();
                     }
                     if (this.chk_Hidden_ShowPalletList.Checked)
-                        MessageBox.Show(str2);
+                        MessageBox.Show(palletList);
                     if (this.chk_Hidden_ShowMissedList.Checked)
-                        MessageBox.Show(s3);
+                        MessageBox.Show(missedReport);
                 }
-                streamWriter2.Close();
-                fileStream1.Close();
-                streamWriter4.Close();
-                fileStream2.Close();
+                singlesWriter.Close();
+                singlesStream.Close();
+                missedWriter.Close();
+                missedStream.Close();
             }
         }
 

@@ -243,7 +243,7 @@ namespace RenvoZo
 		/// Maps an event sender's hash code to its slot in RdrHashCodeList within
 		/// RStartInd..RStopInd. If nothing matches, RdrIndex is left as it was.
 		/// </summary>
-		private void GetHashCode(int tHash)
+		private void SelectReaderByHashCode(int tHash)
 		{
 			for (int x = RStartInd; x <= RStopInd; x++)
 			{
@@ -269,8 +269,7 @@ namespace RenvoZo
 			int SaveRdrIndex = RdrIndex;
 			string TempDate = GetMyDateNow();
 			string TempTime = GetMyTimeNow();
-			int HashCode = sender.GetHashCode();
-			GetHashCode(HashCode);
+			SelectReaderByHashCode(sender.GetHashCode());
 			sCurrentGPIOEVTMSG = EvtArgs.TriggerNameString.ToString();
 			if (MyReader.DataLoggingEnabled == true && chk_SC_LogEvents.Checked)
 			{
@@ -360,8 +359,7 @@ namespace RenvoZo
 		/// </summary>
 		private void brdr_EventHandlerTag(object sender, Intermec.DataCollection.RFID.EVTADV_Tag_EventArgs EvtArgs)
 		{
-			int HashCode = sender.GetHashCode();
-			GetHashCode(HashCode);
+			SelectReaderByHashCode(sender.GetHashCode());
 			if (EvtArgs.DataString.ToString().IndexOf("ANTFAULT") >= 0)
 				return;  // This event is handled in a different event
 			RspCount = 1;
@@ -407,13 +405,13 @@ namespace RenvoZo
 				label85.Text = "Tags = " + MyReader.TagCount;
 				label85.Refresh();
 			}			
-			MyReader.CurrentReaderName = (string)MyReader.ReaderList[RdrIndex,2];
+			MyReader.CurrentReaderName = MyReader.ReaderList[RdrIndex,2];
 			// The time and third column are fixed placeholders in the results row: 0 and "100.00".
 			float CurrCalcTime = (float)100.0;
 			string TagResults = "";
 			TagResults = MyReader.CurrentTagCount[RdrIndex].ToString();
 			TagResults = TagResults + "," + MyReader.TagCount;
-			TagResults = TagResults + "," + (int)0;
+			TagResults = TagResults + "," + 0;
 			TagResults = TagResults + "," + CurrCalcTime.ToString("0.00");
 			TagResults = TagResults + "," + MyReader.CurrentReaderName;
 			PostResultsToLV12(TagResults);

@@ -305,7 +305,7 @@ namespace RenvoZo
             panel1.Left = label1.Left;
             panel1.Top = chk_UseTimeOutMode.Top;
 
-            tabControl1.SelectedIndex = 0;
+            tabControl1.SelectedIndex = iTabPageMainTab;
             tabControl1.Refresh();
 
             label85.Left = (tabControl1.Width / 2) - (label85.Width / 2);
@@ -362,26 +362,26 @@ namespace RenvoZo
 			int Result = 0;
 			int Index = 0;
 			bool tmpResult = false;
-            bool LoadingScriptFile = false;
+            bool SkipCommand = false;
             string DisplayCMD = null;
 
 			// RUN COMMANDS
 			Index = tmpStart;
-            LoadingScriptFile = false;
+            SkipCommand = false;
 			for (; Index <= tmpStop; Index++)
 			{
 
                 // The flag is recomputed for every command. A true value means the command is
                 // handled locally, or is skipped because of the tag-state script flags, and is not
                 // sent to the reader.
-                LoadingScriptFile = false;
+                SkipCommand = false;
                 if (MyReader.CurrentTagCount[RdrIndex] == 0 && mySF.bSFTagsExists)
                 {
-                    LoadingScriptFile = true;
+                    SkipCommand = true;
                 }
                 if (MyReader.CurrentTagCount[RdrIndex] > 0 && mySF.bSFNOTagsExists)
                 {
-                    LoadingScriptFile = true;
+                    SkipCommand = true;
                 }
 
 				MyReader.CurrentCMD = MyReader.CMD[Index];
@@ -389,13 +389,13 @@ namespace RenvoZo
 
                 if (MyReader.CurrentCMD.StartsWith("DUMPLOG"))
                 {
-                    LoadingScriptFile = true;  // SET THIS TRUE SO WON'T EXECUTE LATER
+                    SkipCommand = true;  // SET THIS TRUE SO WON'T EXECUTE LATER
                     DumpLog();
                 }
 				if (MyReader.CurrentCMD.StartsWith("CLEAR_STATE"))
 				{
                     MyReader.TotalCurrentTagCount = 0;   // 04-07-09
-					LoadingScriptFile = true;
+					SkipCommand = true;
 					myGrids.Grid2Setup(listView2, mySF.iANTENNAINDEX, mySF.iRSSIINDEX, mySF.iTIMEINDEX, mySF.iTIDINDEX);
 
 					// The loop bound is inclusive (<=), so it also clears the slot at index
@@ -410,7 +410,7 @@ namespace RenvoZo
 
                 // Used by Securing Writing the Writes Script
                 if (MyReader.CurrentCMD.StartsWith("CHECKTAGLIST")) {
-                    LoadingScriptFile = true;
+                    SkipCommand = true;
                     CheckMasterTagList();
                 }
                 // Hide the utility module enable code from the display
@@ -423,11 +423,11 @@ namespace RenvoZo
                     DisplayCMD = MyReader.CMD[Index];
                 }
 
-                if (!LoadingScriptFile)
+                if (!SkipCommand)
                 {
                     if (tabControl1.SelectedIndex == iTabPageMainTab)
                     {
-                        listBox1.Items.Add(MyReader.ReaderList[RdrIndex, 2] + " -> Sending CMD: " + DisplayCMD.ToString());
+                        listBox1.Items.Add(MyReader.ReaderList[RdrIndex, 2] + " -> Sending CMD: " + DisplayCMD);
                         listBox1.SelectedIndex = listBox1.Items.Count - 1;
                         listBox1.Refresh();
                     }
@@ -530,13 +530,13 @@ namespace RenvoZo
 
         private string GetMyDateNow()
         {
-            string MyDataNow = null;
+            string MyDateNow = null;
             int m1, m2, m3;
             m1 = DateTime.Now.Month;
             m2 = DateTime.Now.Day;
             m3 = DateTime.Now.Year;
-            MyDataNow = m1.ToString().PadLeft(2, '0') + "/" + m2.ToString().PadLeft(2, '0') + "/" + m3.ToString();
-            return MyDataNow;
+            MyDateNow = m1.ToString().PadLeft(2, '0') + "/" + m2.ToString().PadLeft(2, '0') + "/" + m3.ToString();
+            return MyDateNow;
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace RenvoZo
                 if (tabControl1.SelectedIndex == iTabPageMainTab)
                 {
                     // Ticks divided by 10,000,000 gives seconds; 1,500,000 ticks is 0.15 s.
-                    ProcessTime = (float)((CmdStopTime - CmdStartTime) / 10000000.0F);
+                    ProcessTime = (CmdStopTime - CmdStartTime) / 10000000.0F;
                     listBox1.Items.Add(ProcessTime.ToString("Process Time = 0.0000"));
                     listBox1.SelectedIndex = listBox1.Items.Count - 1;
                 }
@@ -618,7 +618,7 @@ namespace RenvoZo
                     {
                         float AvgProcessTime = 0.0F;
                         
-                        ProcessTime = (float)((CmdStopTime - CmdStartTime) / 10000000.0F);
+                        ProcessTime = (CmdStopTime - CmdStartTime) / 10000000.0F;
 
                         MyReader.SumProcessTime[RdrIndex] += ProcessTime;
                         if (MyReader.CycleCount[RdrIndex] > 0)
@@ -707,7 +707,7 @@ namespace RenvoZo
         public bool AddReaderToList()
         {
             int Index;
-            bool tmpResult = false;
+            bool DuplicateFound = false;
             if (ReaderListCount == 0)
             {
                 listBox5.Items.Clear();
@@ -726,7 +726,7 @@ namespace RenvoZo
                       if (MyReader.ReaderList[Index, 2] == txt_ReaderIPAddr.Text)
                         {
                             MessageBox.Show("Duplicate Reader Error!  Verify IP");
-                            tmpResult = true;
+                            DuplicateFound = true;
                             break;
                         }
                     }
@@ -735,7 +735,7 @@ namespace RenvoZo
                         if (MyReader.ReaderList[Index, 2] == textBox2.Text)
                         {
                             MessageBox.Show("Duplicate Reader Error!  Verify COM port number");
-                            tmpResult = true;
+                            DuplicateFound = true;
                             break;
                         }
                     }
@@ -743,7 +743,7 @@ namespace RenvoZo
             }
 
             // A duplicate leaves the list unchanged, yet the method still returns true.
-            if (!tmpResult)
+            if (!DuplicateFound)
             {
                 ReaderListCount++;
                 if (radioButton1.Checked == true)

@@ -14,10 +14,10 @@ namespace RenvoZo
 			// not been logged by my script tools... 
 			
 			
-			string bbTimeStamp = GetMyDateNow();
+			string sDateStamp = GetMyDateNow();
 			// Both stamps are taken once at entry, so the screen row, the stored first/last stamps
 			// and the log line for this read all carry the same date and time.
-			string ttTimeStamp = GetMyTimeNow();
+			string sTimeStamp = GetMyTimeNow();
 			
 			string TempLogString = null;
 			
@@ -27,12 +27,12 @@ namespace RenvoZo
 				// add a new tag to the screen...
 
 
-				MyReader.TagDateStampList[tTagIndex,0] = bbTimeStamp;
+				MyReader.TagDateStampList[tTagIndex,0] = sDateStamp;
 				// Slot 0 holds the first-seen stamp and slot 1 the last-seen stamp; a new tag
 				// starts with both equal, and later reads only overwrite slot 1.
-				MyReader.TagTimeStampList[tTagIndex,0] = ttTimeStamp;
-				MyReader.TagDateStampList[tTagIndex,1] = bbTimeStamp;
-				MyReader.TagTimeStampList[tTagIndex,1] = ttTimeStamp;
+				MyReader.TagTimeStampList[tTagIndex,0] = sTimeStamp;
+				MyReader.TagDateStampList[tTagIndex,1] = sDateStamp;
+				MyReader.TagTimeStampList[tTagIndex,1] = sTimeStamp;
 				
 				// Row position is tTagIndex-1, so tag indexes are 1-based and this row must be
 				// added before any Items[tTagIndex-1] access below. This only lines up while tags
@@ -43,7 +43,7 @@ namespace RenvoZo
 				listView1.Items[tTagIndex-1].SubItems.Add(MyReader.TagIDList[tTagIndex].ToString()); 
 				listView1.Items[tTagIndex-1].SubItems.Add(MyReader.TagIDCountList[tTagIndex].ToString());
 				listView1.Items[tTagIndex-1].SubItems.Add(MyReader.ReaderList[RdrIndex,2]);
-				listView1.Items[tTagIndex-1].SubItems.Add(bbTimeStamp + " " + ttTimeStamp);
+				listView1.Items[tTagIndex-1].SubItems.Add(sDateStamp + " " + sTimeStamp);
 
 				// note that IssueReadCommand and IssueReadCommandWithAntenna are not only a read variant 
 				// but also indicates an advanced index if needed.. 
@@ -136,8 +136,8 @@ namespace RenvoZo
 			{
 				// update tag on screen...
 			
-				MyReader.TagDateStampList[tTagIndex,1] = bbTimeStamp;
-				MyReader.TagTimeStampList[tTagIndex,1] = ttTimeStamp;
+				MyReader.TagDateStampList[tTagIndex,1] = sDateStamp;
+				MyReader.TagTimeStampList[tTagIndex,1] = sTimeStamp;
 				// Index 5 is the first optional column, right after the four fixed sub-items added
 				// for a new tag.
 				int k = 5;
@@ -150,7 +150,7 @@ namespace RenvoZo
 				}
 				
 				listView1.Items[tTagIndex-1].SubItems[2].Text = MyReader.TagIDCountList[tTagIndex].ToString();
-				listView1.Items[tTagIndex-1].SubItems[4].Text = bbTimeStamp + " " + ttTimeStamp;
+				listView1.Items[tTagIndex-1].SubItems[4].Text = sDateStamp + " " + sTimeStamp;
 					
 						// note that IssueReadCommand and IssueReadCommandWithAntenna are not only a read variant 
 						// but also indicates an advanced index if needed.. 
@@ -425,15 +425,15 @@ namespace RenvoZo
 		private void ProcessSFTagDataWithRSSI_ANGLE_TestData(bool bTagFound, int tTagIndex ) 
 		{
 
-			string bbTimeStamp = GetMyDateNow();
-			string ttTimeStamp = GetMyTimeNow();
+			string sDateStamp = GetMyDateNow();
+			string sTimeStamp = GetMyTimeNow();
 
 			// Keeps a ring of up to five past angles per tag in PreviousAngle[tag,1..5], with
 			// PreviousAngleIndex pointing at the newest slot and PrevAngleCount counting the
 			// stored samples.
 			int RawAngle=0; 
 			string RSSIvalue = null;
-			int RawAngleIndexToUse=0;
+			int RawAngleDelta=0;
 
 			int Ncount=0;
 
@@ -510,7 +510,7 @@ namespace RenvoZo
 				
 				if (mySF.iTIMEINDEX==0) 
 				{
-					listView2.Items[tTagIndex-1].SubItems.Add(bbTimeStamp + " " + ttTimeStamp);
+					listView2.Items[tTagIndex-1].SubItems.Add(sDateStamp + " " + sTimeStamp);
 				}					 
 
 			} 
@@ -569,18 +569,18 @@ namespace RenvoZo
 				} 
 
 					// method using last and current angle,  get the next angle...
-				RawAngleIndexToUse = RawAngle - PreviousAngle[tTagIndex,PrevIndex];
+				RawAngleDelta = RawAngle - PreviousAngle[tTagIndex,PrevIndex];
 
 					// there now..  this is the accurate angle computation....
-				if (RawAngleIndexToUse < 0) 
+				if (RawAngleDelta < 0) 
 				{
 					// Wraps the delta into 0..359, so moving from 350 to 10 gives -340 + 360 = 20
 					// and not -340.
-					CurrentAngleDelta[tTagIndex] = RawAngleIndexToUse + 360; 
+					CurrentAngleDelta[tTagIndex] = RawAngleDelta + 360; 
 				}
 				else
 				{
-					CurrentAngleDelta[tTagIndex] = RawAngleIndexToUse ; 
+					CurrentAngleDelta[tTagIndex] = RawAngleDelta ; 
 				}
 				
 					// update the text box on top of the screen..
@@ -642,7 +642,7 @@ namespace RenvoZo
 
 				if (mySF.iTIMEINDEX==0) 
 				{
-					listView2.Items[tTagIndex-1].SubItems[++k].Text = bbTimeStamp + " " + ttTimeStamp;
+					listView2.Items[tTagIndex-1].SubItems[++k].Text = sDateStamp + " " + sTimeStamp;
 				}
 
 				if (mySF.iTIMEINDEX>0) 
@@ -659,8 +659,8 @@ namespace RenvoZo
 		/***********************************************************************************************/
 		private void PostSFTagData(bool bTagFound, int tTagIndex ) 
 		{
-			string bbTimeStamp = GetMyDateNow();
-			string ttTimeStamp = GetMyTimeNow();
+			string sDateStamp = GetMyDateNow();
+			string sTimeStamp = GetMyTimeNow();
 			
 			if (mySF.iANGLEINDEX>0 || mySF.iLANGLEINDEX>0) 
 			{
@@ -705,7 +705,7 @@ namespace RenvoZo
 				
 				if (mySF.iTIMEINDEX==0) 
 				{
-					listView2.Items[tTagIndex-1].SubItems.Add(bbTimeStamp + " " + ttTimeStamp);
+					listView2.Items[tTagIndex-1].SubItems.Add(sDateStamp + " " + sTimeStamp);
 				}					 
 				
 				
@@ -752,7 +752,7 @@ namespace RenvoZo
 				
 				if (mySF.iTIMEINDEX==0) 
 				{
-					listView2.Items[tTagIndex-1].SubItems[++k].Text = bbTimeStamp + " " + ttTimeStamp;
+					listView2.Items[tTagIndex-1].SubItems[++k].Text = sDateStamp + " " + sTimeStamp;
 				}
 
 				if (mySF.iTIMEINDEX>0) 

@@ -873,7 +873,7 @@ namespace RenvoZo
             // Returns true for a tag already held for this reader and false for a new one. A new
             // tag gets the next slot, and the slots start at 1.
             int i = 0;
-            bool bMsg = false;
+            bool bTagKnown = false;
             int tTagFound = 0;
 
             if (MyReader.TagCount > 0)
@@ -885,12 +885,12 @@ namespace RenvoZo
                     if ((MyReader.TagIDList[i].Equals(tMsg)) && (MyReader.TagIDRdrList[i] == RdrIndex))
                     {
                         tTagFound = i;
-                        bMsg = true;
+                        bTagKnown = true;
                         break;
                     }
                 }
             }
-            if (bMsg == false)
+            if (bTagKnown == false)
             {
                 // Only new tags raise the unique counts. Repeat reads go on to refresh the tag's
                 // data and count below.
@@ -949,15 +949,15 @@ namespace RenvoZo
             //Log tag data
             if (tabControl1.SelectedIndex == (iTabPageMainScanTags))
             {
-                PostScanTagData(bMsg, tTagFound);
+                PostScanTagData(bTagKnown, tTagFound);
                 listView1.Refresh();
             }
             else if (tabControl1.SelectedIndex == (iTabPageMainScriptFile))
             {
-                PostSFTagData(bMsg, tTagFound);
+                PostSFTagData(bTagKnown, tTagFound);
             }
 
-            return (bMsg);
+            return (bTagKnown);
         }
 
         /// <summary>

@@ -347,37 +347,37 @@ namespace RenvoZo
 			// Returns 0 for null or "0", the parsed value when it fits in an Int16 (-32768 to
 			// 32767), and -1 on bad or out-of-range text, so a real "-1" cannot be told apart from
 			// a failure.
-			int ieee = 0;
+			int Result = 0;
 			
 			if (tSTR == null) 
 			{
-				ieee = 0;
+				Result = 0;
 			} 
 			else if (tSTR.Equals("0") == true) 
 			{
-				ieee = 0;
+				Result = 0;
 			} 
 			else 
 			{
 				try 
 				{
-					ieee = Convert.ToInt16(tSTR);
+					Result = Convert.ToInt16(tSTR);
 				} 
 				catch (ArgumentException) 
 				{
-					ieee = -1;
+					Result = -1;
 				} 
 				catch (OverflowException) 
 				{
-					ieee = -1;
+					Result = -1;
 				} 
 				catch (FormatException) 
 				{
 					
-					ieee = -1;
+					Result = -1;
 				}
 			}
-			return ieee;
+			return Result;
 		}
 
 		/***********************************************************************************************/
@@ -386,38 +386,38 @@ namespace RenvoZo
 		{
 			// Same rules as the Int16 version but over the Int64 range; null and "0" give 0,
 			// unparsable or overflowing text gives -1.
-			long ieee = 0;
+			long Result = 0;
 			
 			if (tSTR == null) 
 			{
-				ieee = 0;
+				Result = 0;
 			} 
 			else if (tSTR.Equals("0") == true) 
 			{
-				ieee = 0;
+				Result = 0;
 			} 
 			else 
 			{
 				try 
 				{
-					ieee = Convert.ToInt64(tSTR);
+					Result = Convert.ToInt64(tSTR);
 				} 
 				catch (ArgumentException) 
 				{
-					ieee = -1;
+					Result = -1;
 				} 
 				catch (OverflowException) 
 				{
-					ieee = -1;
+					Result = -1;
 				} 
 				catch (FormatException) 
 				{
 					
-					ieee = -1;
+					Result = -1;
 				}
 			}
 	
-			return ieee;
+			return Result;
 		}
 
 		/***********************************************************************************************/

@@ -459,8 +459,8 @@ namespace RenvoZo
                     }
                     // The countdown shown in txt_PollClock starts at the full poll interval, and
                     // timer11 updates it.
-                    iTimeTillPOll = timer2.Interval;
-                    txt_PollClock.Text = iTimeTillPOll.ToString();
+                    iTimeTillPoll = timer2.Interval;
+                    txt_PollClock.Text = iTimeTillPoll.ToString();
                     txt_PollClock.Refresh();
                     timer2.Enabled = true;
                     timer11.Enabled = true;

@@ -283,11 +283,11 @@ namespace RenvoZo {
 			timer11.Enabled = false;
 			// The countdown drops by timer11's interval and resets to timer2's interval only on
 			// exactly zero. With 1000 and 250 it shows 750, 500 and 250, then resets to 1000.
-			iTimeTillPOll -= timer11.Interval;
-			if (iTimeTillPOll == 0) {
-				iTimeTillPOll = timer2.Interval;
+			iTimeTillPoll -= timer11.Interval;
+			if (iTimeTillPoll == 0) {
+				iTimeTillPoll = timer2.Interval;
 			}
-			txt_PollClock.Text = "Time till poll: " + iTimeTillPOll;
+			txt_PollClock.Text = "Time till poll: " + iTimeTillPoll;
 			txt_PollClock.Refresh();
             timer11.Enabled = true;
 		}

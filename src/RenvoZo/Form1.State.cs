@@ -55,7 +55,7 @@ namespace RenvoZo
         private int FileIndex;
         private int LogIndex;
         private int MaxCycleCount;
-        private int iTimeTillPOll;
+        private int iTimeTillPoll;
         private int EPCGridWidth;
         private string NewTagID;
         private string sRSSI;
@@ -95,7 +95,7 @@ namespace RenvoZo
         private string[] SingulatedTagIDList = new string[1000];
         private int SingulatedTagIndex;
         private bool TCPIPConnected;
-        private BinaryWriter myTcpBinaryWriterList;
+        private BinaryWriter myTcpBinaryWriter;
 
         // Tag commission, TID and LCC IT65 programming.
         private bool bTagCommission;

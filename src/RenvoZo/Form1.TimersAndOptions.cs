@@ -754,8 +754,8 @@ namespace RenvoZo
             {
                 // Only tCMD.Length characters are written, and tCMD already ends with the newline
                 // added by the caller.
-                myTcpBinaryWriterList.Write(bbBuffer, 0, tCMD.Length);
-                myTcpBinaryWriterList.Flush();
+                myTcpBinaryWriter.Write(bbBuffer, 0, tCMD.Length);
+                myTcpBinaryWriter.Flush();
             }
         }
 
